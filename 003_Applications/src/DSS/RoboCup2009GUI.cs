@@ -5,6 +5,7 @@ using Microsoft.Dss.Core.DsspHttp;
 using xml = System.Xml;
 using ops = Microsoft.Dss.ServiceModel.Dssp.Operations;
 using W3C.Soap;
+using Microsoft.Ccr.Core;
 
 namespace Microsoft.Robotics.Services.RoboCup2009GUI
 {
@@ -20,19 +21,19 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         Get,
         HttpGet,
         Subscribe,
-        PartnerServiceStructs.CONNECT_CMD,
-        PartnerServiceStructs.DISCONNECT_CMD,
-        StructsGUIMain.GET_POSES_CMD,
-        StructsGUIMain.INIT_CMD,
-        StructsGUIMain.CHVIEW_CMD,
-        StructsGUIMain.WAYPOINT_CMD,
-        StructsGUIMain.CONNECTED_MSG,
-        StructsGUIMain.START_POSES_MSG,
-        StructsGUIMain.INITIALIZED_MSG,
-        StructsGUIMain.IMAGE_MSG,
-        StructsGUIMain.RTYPE_MSG,
-        StructsGUIMain.RSS_MSG,
-        StructsGUIMain.MAP_UPDATE_MSG>
+        CONNECT_CMD,
+        DISCONNECT_CMD,
+        GET_POSES_CMD,
+        INIT_CMD,
+        CHVIEW_CMD,
+        WAYPOINT_CMD,
+        CONNECTED_MSG,
+        START_POSES_MSG,
+        INITIALIZED_MSG,
+        IMAGE_MSG,
+        RTYPE_MSG,
+        RSS_MSG,
+        MAP_UPDATE_MSG>
     {
     }
 

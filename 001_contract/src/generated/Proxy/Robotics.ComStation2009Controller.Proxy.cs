@@ -1,4 +1,5 @@
 using W3C.Soap;
+using Microsoft.Robotics.Services.RoboCupGUI.Proxy;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.DsspHttp;

@@ -57,7 +57,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         
 
         // Data Structures for start positions and all UDP communications.
-        public List<StartPoses> startPoses;
+        public List<global::Robotics.ComStation2009Controller.Proxy.StartPoses> startPoses;
         public BotStatus botStatus;
         public List<MisStatus> misStatus;
         public GPS gps;
@@ -510,7 +510,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             btnWssConnect.Enabled = true;
         }
 
-        public void ProcessStartPosesMSG(List<StartPoses> sPoses)
+        public void ProcessStartPosesMSG(List<global::Robotics.ComStation2009Controller.Proxy.StartPoses> sPoses)
         {
             lock (startPoseLock)
             {
