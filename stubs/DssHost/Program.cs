@@ -1,6 +1,6 @@
 // Stand-in for MRDS's dsshost program: `DssHost.exe /p:50000 /m:manifest.xml [/m:...]` starts a node
-// on the given port with the services of each manifest; it ends when the last window has closed and
-// its service has been dropped.
+// with the services of each manifest and serves their pages on http://127.0.0.1:<port>/; it ends when
+// the last window has closed and its service has been dropped.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -34,6 +34,7 @@ namespace DssHost
             };
             Node node = new Node(port);
             node.Start(contracts);
+            new HttpServer(node, port).Start();
             Console.WriteLine("DssHost: node on port " + port + " runs " + string.Join(", ", contracts.ToArray()));
             finished.WaitOne();
             return 0;

@@ -19,10 +19,17 @@ namespace RoboCupGUI.Tests
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         public readonly Node Node = new Node(50000);
         public readonly Form Form;
+        public readonly string Directory;
 
         public Gui(string manifest)
         {
-            Environment.CurrentDirectory = Root;
+            // each window works in a folder of its own: the forms read samples/Config and write RoboCup/
+            Directory = Path.Combine(Path.GetTempPath(), "robocupgui-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(Path.Combine(Directory, "samples/Config"));
+            System.IO.Directory.CreateDirectory(Path.Combine(Directory, "RoboCup"));
+            foreach (string file in System.IO.Directory.GetFiles(Path.Combine(Root, "samples/Config")))
+                File.Copy(file, Path.Combine(Directory, "samples/Config", Path.GetFileName(file)));
+            Environment.CurrentDirectory = Directory;
             Form shown = null;
             Action<Form> onShown = delegate(Form f) { shown = f; };
             WinFormsServicePort.FormShown += onShown;
@@ -37,7 +44,7 @@ namespace RoboCupGUI.Tests
             get
             {
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "samples"))) dir = Path.GetDirectoryName(dir);
+                while (!System.IO.Directory.Exists(Path.Combine(dir, "samples"))) dir = Path.GetDirectoryName(dir);
                 return dir;
             }
         }
@@ -107,13 +114,16 @@ namespace RoboCupGUI.Tests
             return answer;
         }
 
+        /// <summary>
+        /// Closes the window as the user does once the mission files are open (its reports are written
+        /// and its service dropped), then drops the services that are left.
+        /// </summary>
         public void Dispose()
         {
+            if (OnUi(() => Field<object>(Form, "fVictims")) != null)
+                OnUi(() => Form.Close());
             foreach (var service in Node.Services)
-            {
-                IPort main = Node.MainPort(service);
-                if (!service.IsDropped) main.PostUnknownType(new DsspDefaultDrop());
-            }
+                if (!service.IsDropped) Node.MainPort(service).PostUnknownType(new DsspDefaultDrop());
             WaitFor(() => OnUi(() => Form.IsDisposed), "the window to close");
         }
     }

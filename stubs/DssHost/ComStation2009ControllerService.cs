@@ -1,0 +1,137 @@
+// Stand-in for the ComStation2009Controller service (the RoboCup 2009 GUI's partner "Clock"), which
+// drives USARSim's game-bot port for the GUI. It subscribes to the GUI through the GUI's proxy and
+// answers its notifications: CONNECT_CMD -> link to the game-bot port, CONNECTED_MSG; GET_POSES_CMD ->
+// START_POSES_MSG with the poses that USARSim gives; INIT_CMD -> spawns the comm station there,
+// INITIALIZED_MSG; CHVIEW_CMD -> the view changes there; the link's end -> DISCONNECTED_MSG.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using Microsoft.Ccr.Core;
+using Microsoft.Dss.Core.Attributes;
+using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
+using Robotics.ComStation2009Controller.Proxy;
+using gui = Microsoft.Robotics.Services.RoboCup2009GUI.Proxy;
+using submgr = Microsoft.Dss.Services.SubscriptionManager;
+
+namespace DssHost
+{
+    [Contract(Contract.Identifier)]
+    public class ComStation2009ControllerService : DsspServiceBase
+    {
+        [ServicePort("/comstation2009controller")]
+        private ComStation2009ControllerOperations _mainPort = new ComStation2009ControllerOperations();
+
+        [Partner("SubMgr", Contract = submgr.Contract.Identifier, CreationPolicy = PartnerCreationPolicy.UseExistingOrCreate)]
+        private submgr.SubscriptionManagerPort _submgrPort = new submgr.SubscriptionManagerPort();
+
+        [Partner("RoboCup2009GUI", Contract = gui.Contract.Identifier, CreationPolicy = PartnerCreationPolicy.UseExisting)]
+        private gui.RoboCup2009GUIOperations _guiPort = new gui.RoboCup2009GUIOperations();
+        private gui.RoboCup2009GUIOperations _guiNotify = new gui.RoboCup2009GUIOperations();
+
+        private readonly Port<string> _gameBotLines = new Port<string>();
+        private readonly Port<GameBotClosed> _gameBotClosed = new Port<GameBotClosed>();
+        private GameBotLink _link;
+
+        public ComStation2009ControllerService(DsspServiceCreationPort creationPort) : base(creationPort) { }
+
+        protected override void Start()
+        {
+            Activate(Arbiter.Interleave(
+                new TeardownReceiverGroup(Arbiter.Receive<DsspDefaultDrop>(false, _mainPort, DropHandler)),
+                new ExclusiveReceiverGroup(
+                    Arbiter.Receive<gui.CONNECT_CMD>(true, _guiNotify, ConnectHandler),
+                    Arbiter.Receive<gui.GET_POSES_CMD>(true, _guiNotify, delegate(gui.GET_POSES_CMD c) { Send("GETSTARTPOSES"); }),
+                    Arbiter.Receive<gui.INIT_CMD>(true, _guiNotify, InitHandler),
+                    Arbiter.Receive<gui.CHVIEW_CMD>(true, _guiNotify, delegate(gui.CHVIEW_CMD c) { Send("CHVIEW {Robot " + c.Body.RobotName + "} {Camera " + c.Body.CameraName + "} {Client " + c.Body.IP + "}"); }),
+                    Arbiter.Receive<string>(true, _gameBotLines, GameBotLineHandler),
+                    Arbiter.Receive<GameBotClosed>(true, _gameBotClosed, GameBotClosedHandler)),
+                new ConcurrentReceiverGroup(
+                    Arbiter.Receive<DsspDefaultLookup>(true, _mainPort, DefaultLookupHandler),
+                    Arbiter.Receive<Subscribe>(true, _mainPort, delegate(Subscribe s) { SubscribeHelper(_submgrPort, s.Body, s.ResponsePort); }))));
+            _guiPort.Subscribe(_guiNotify);
+            DirectoryInsert();
+        }
+
+        private void Send(string line)
+        {
+            if (_link != null) _link.Send(line);
+        }
+
+        private void ConnectHandler(gui.CONNECT_CMD connect)
+        {
+            if (_link != null) _link.Close();
+            try
+            {
+                _link = new GameBotLink(connect.Body.IP, connect.Body.gameBotPort, _gameBotLines, _gameBotClosed);
+            }
+            catch (Exception e)
+            {
+                _link = null;
+                LogError("cannot reach USARSim at " + connect.Body.IP + ":" + connect.Body.gameBotPort + ": " + e.Message);
+                return;
+            }
+            SendNotification(_submgrPort, new CONNECTED_MSG());
+        }
+
+        private void InitHandler(gui.INIT_CMD init)
+        {
+            Send("INIT {ClassName USARBot.ComStation} {Name " + init.Body.Name + "} {Location " + init.Body.Location + "} {Rotation " + init.Body.Rotation + "}");
+        }
+
+        private void GameBotLineHandler(string line)
+        {
+            if (GameBotLink.Value(line, "StartPoses") != null)
+            {
+                START_POSES_MSG poses = new START_POSES_MSG();
+                poses.Body.startPoses = ReadStartPoses(line);
+                SendNotification(_submgrPort, poses);
+            }
+            else if (GameBotLink.Value(line, "Spawned") != null)
+            {
+                SendNotification(_submgrPort, new INITIALIZED_MSG());
+            }
+            else if (line.StartsWith("ERR"))
+            {
+                LogError("USARSim: " + line);
+            }
+        }
+
+        private void GameBotClosedHandler(GameBotClosed closed)
+        {
+            _link = null;
+            SendNotification(_submgrPort, new DISCONNECTED_MSG());
+        }
+
+        private void DropHandler(DsspDefaultDrop drop)
+        {
+            if (_link != null) _link.Close();
+            DefaultDropHandler(drop);
+        }
+
+        /// <summary>Reads "NFO {StartPoses n} {Name x,y,z r,p,y} ..." into start poses.</summary>
+        public static List<StartPoses> ReadStartPoses(string line)
+        {
+            List<StartPoses> poses = new List<StartPoses>();
+            foreach (Match m in Regex.Matches(line, @"\{(\S+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+)\}"))
+            {
+                StartPoses pose = new StartPoses();
+                pose.Name = m.Groups[1].Value;
+                pose.xPos = Number(m, 2);
+                pose.yPos = Number(m, 3);
+                pose.zPos = Number(m, 4);
+                pose.xRot = Number(m, 5);
+                pose.yRot = Number(m, 6);
+                pose.zRot = Number(m, 7);
+                poses.Add(pose);
+            }
+            return poses;
+        }
+
+        private static float Number(Match m, int group)
+        {
+            return float.Parse(m.Groups[group].Value, CultureInfo.InvariantCulture);
+        }
+    }
+}

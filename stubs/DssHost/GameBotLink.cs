@@ -1,0 +1,58 @@
+// The controller stand-ins' line link to USARSim's game-bot port: each line read goes to a CCR port,
+// and the end of the link to another, so that the service handles them in its interleave.
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Microsoft.Ccr.Core;
+
+namespace DssHost
+{
+    public class GameBotClosed { }
+
+    public class GameBotLink
+    {
+        private readonly TcpClient _client;
+        private readonly StreamWriter _writer;
+
+        public GameBotLink(string ip, int port, Port<string> lines, Port<GameBotClosed> closed)
+        {
+            _client = new TcpClient();
+            _client.Connect(ip, port);
+            _writer = new StreamWriter(_client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+            StreamReader reader = new StreamReader(_client.GetStream(), Encoding.ASCII);
+            new Thread(delegate()
+            {
+                try
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null) lines.Post(line);
+                }
+                catch (Exception) { }
+                closed.Post(new GameBotClosed());
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Send(string line)
+        {
+            try { lock (_writer) _writer.WriteLine(line); }
+            catch (Exception e) { Console.Error.WriteLine("GameBotLink: " + e.Message); }
+        }
+
+        public void Close()
+        {
+            _client.Close();
+        }
+
+        /// <summary>The value of "{Key value}" in a game-bot line, or null.</summary>
+        public static string Value(string line, string key)
+        {
+            int start = line.IndexOf("{" + key + " ");
+            if (start < 0) return null;
+            start += key.Length + 2;
+            int end = line.IndexOf('}', start);
+            return end < 0 ? null : line.Substring(start, end - start).Trim();
+        }
+    }
+}
