@@ -1,6 +1,10 @@
-// Stand-in for the USARSim side (a game's server): `UsarSim.exe [--gamebot 3000]` serves the game-bot
-// port on 127.0.0.1 until it is stopped (Ctrl+C).
+// Stand-in for the USARSim side (a game's server), on 127.0.0.1 only, until it is stopped (Ctrl+C):
+//   UsarSim.exe [--gamebot 3000] [--wss 5874] [--cutoff -90] [--robot Name:Type ...]
+// serves the game-bot port and the Wireless Simulation Server with its robots (by default Robot1, a
+// P2AT, and Robot2, an AirRobot; types P2AT, AirRobot, Matilda, Talon).
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 
 namespace UsarSim
@@ -9,13 +13,21 @@ namespace UsarSim
     {
         public static int Main(string[] args)
         {
-            int gameBot = 3000;
-            for (int i = 0; i + 1 < args.Length; i++)
+            int gameBot = 3000, wssPort = 5874;
+            float cutOff = -90;
+            List<string> robots = new List<string>();
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
                 if (args[i] == "--gamebot") gameBot = Convert.ToInt32(args[i + 1]);
+                else if (args[i] == "--wss") wssPort = Convert.ToInt32(args[i + 1]);
+                else if (args[i] == "--cutoff") cutOff = float.Parse(args[i + 1], CultureInfo.InvariantCulture);
+                else if (args[i] == "--robot") robots.Add(args[i + 1]);
+            }
+            if (robots.Count == 0) robots.AddRange(new[] { "Robot1:P2AT", "Robot2:AirRobot" });
             World world = new World();
-            GameBotServer server = new GameBotServer(world, gameBot);
-            server.Start();
-            Console.WriteLine("UsarSim: game-bot port 127.0.0.1:" + gameBot);
+            new GameBotServer(world, gameBot).Start();
+            new Wss(world, wssPort, cutOff, robots).Start();
+            Console.WriteLine("UsarSim: game-bot port 127.0.0.1:" + gameBot + ", WSS 127.0.0.1:" + wssPort + " with " + string.Join(", ", robots.ToArray()));
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

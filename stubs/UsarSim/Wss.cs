@@ -1,0 +1,163 @@
+// Stand-in for USARSim's Wireless Simulation Server: a control port that takes text lines
+//   INIT {Robot name} {Port p}  -> INITREPLY {Status OK}
+//   DNS {Robot name}            -> DNSREPLY {Robot name} {Port p}   (the robot's own WSS port)
+//   GETSS {Robot name}          -> GETSSREPLY {Robot name} {Strength s}  (comm station to robot, dBm)
+// and one port per robot whose connection is the link to that robot. It also runs the robots: every
+// tenth of a second they move; every second each linked robot sends RSS and, while mapping, MAP; a
+// robot asked for an image (IMR) sends IMG.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace UsarSim
+{
+    public class Wss
+    {
+        private readonly World _world;
+        private readonly int _port;
+        private readonly List<TcpListener> _listeners = new List<TcpListener>();
+        private readonly List<TcpClient> _clients = new List<TcpClient>();
+        private Timer _clock;
+        private int _ticks;
+
+        public Wss(World world, int port, float cutOff, IEnumerable<string> robots)
+        {
+            _world = world;
+            _port = port;
+            CutOff = cutOff;
+            Robots = new List<Robot>();
+            foreach (string spec in robots)
+            {
+                string[] parts = spec.Split(':');
+                int number = Robots.Count + 1;
+                Pose start = world.StartPoses[Math.Min(number, world.StartPoses.Count - 1)];
+                Robots.Add(new Robot(this, number, parts[0], parts.Length > 1 ? parts[1] : "P2AT", start));
+            }
+        }
+
+        public List<Robot> Robots { get; private set; }
+        public float CutOff { get; private set; }
+        public Dictionary<string, int> Registered = new Dictionary<string, int>();
+
+        /// <summary>Where the comm station stands: the spawned comm station, else its start pose.</summary>
+        public Pose Station
+        {
+            get
+            {
+                lock (_world.Bots)
+                    foreach (KeyValuePair<string, string> bot in _world.BotClasses)
+                        if (bot.Value == "USARBot.ComStation") return _world.Bots[bot.Key];
+                return _world.StartPoses[0];
+            }
+        }
+
+        public Robot Robot(string name)
+        {
+            return Robots.Find(delegate(Robot r) { return r.Name == name; });
+        }
+
+        public int RobotPort(Robot robot) { return _port + robot.Number; }
+
+        public void Start()
+        {
+            Listen(_port, Control);
+            foreach (Robot robot in Robots)
+            {
+                Robot r = robot;
+                Listen(RobotPort(r), delegate(TcpClient client) { r.Attach(client); });
+            }
+            _clock = new Timer(Tick, null, 100, 100);
+        }
+
+        public void Stop()
+        {
+            if (_clock != null) _clock.Dispose();
+            foreach (TcpListener listener in _listeners) listener.Stop();
+            lock (_clients) foreach (TcpClient client in _clients) client.Close();
+        }
+
+        private void Listen(int port, Action<TcpClient> serve)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            _listeners.Add(listener);
+            new Thread(delegate()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient client = listener.AcceptTcpClient();
+                        lock (_clients) _clients.Add(client);
+                        new Thread(delegate() { serve(client); }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        private void Control(TcpClient client)
+        {
+            try
+            {
+                StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+                StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    string reply = Answer(line);
+                    if (reply != null) writer.WriteLine(reply);
+                }
+            }
+            catch (Exception) { }
+            client.Close();
+        }
+
+        public string Answer(string line)
+        {
+            string command = line.Split(' ')[0];
+            string name = GameBotServer.Value(line, "Robot");
+            Robot robot = name == null ? null : Robot(name);
+            if (command == "INIT")
+            {
+                lock (Registered) Registered[name ?? ""] = Convert.ToInt32(GameBotServer.Value(line, "Port") ?? "0");
+                return "INITREPLY {Status OK}";
+            }
+            if (command == "DNS")
+                return "DNSREPLY {Robot " + name + "} {Port " + (robot == null ? -1 : RobotPort(robot)) + "}";
+            if (command == "GETSS")
+            {
+                if (robot == null) return "GETSSREPLY {Robot " + name + "} {Error unknown robot}";
+                return "GETSSREPLY {Robot " + name + "} {Strength " + World.Signal(Station, robot.Pose).ToString("0.00", CultureInfo.InvariantCulture) + "}";
+            }
+            return "ERR {Reason unknown command " + command + "}";
+        }
+
+        private void Tick(object state)
+        {
+            if (!Monitor.TryEnter(_listeners)) return;
+            try { Step(Interlocked.Increment(ref _ticks)); }
+            finally { Monitor.Exit(_listeners); }
+        }
+
+        private void Step(int tick)
+        {
+            foreach (Robot robot in Robots)
+            {
+                robot.Move(0.1f);
+                if (!robot.Linked) continue;
+                if (tick % 10 == 0)
+                {
+                    robot.SendToStation(robot.SignalFrame());
+                    if (robot.Mapping) robot.SendToStation(robot.MapFrame());
+                }
+                if (tick % 2 == 0 && robot.TakeImageRequest()) robot.SendToStation(robot.ImageFrame());
+            }
+        }
+    }
+}
