@@ -49,6 +49,7 @@ namespace UsarSim
         public bool Mapping { get; private set; }
         public int Initialized { get; private set; }
         public string LastCommand { get; private set; }
+        public int Relayed { get; private set; }
 
         /// <summary>Seconds of battery left; it runs down in real time from its last INI.</summary>
         public int Battery
@@ -122,6 +123,7 @@ namespace UsarSim
             if (end == null || (end != this && World.Signal(Pose, end.Pose) <= _wss.CutOff * 0.95f)) return;
             byte[] body = new byte[payload.Length - 3];
             Array.Copy(payload, 3, body, 0, body.Length);
+            if (end != this) Relayed++;
             end.Command(op, body);
         }
 

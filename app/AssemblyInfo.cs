@@ -1,0 +1,2 @@
+// The tests reach the services' internal classes (operations ports, WSS, RobotConnector).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("RoboCupGUI.Tests")]
