@@ -48,7 +48,13 @@ namespace UsarSim
         public Pose Pose { get; private set; }
         public bool Mapping { get; private set; }
         public int Initialized { get; private set; }
-        public string LastCommand { get; private set; }
+        private readonly Dictionary<string, int> _received = new Dictionary<string, int>();
+
+        /// <summary>How many commands of a kind the robot has carried out.</summary>
+        public int Count(string op)
+        {
+            lock (_lock) return _received.ContainsKey(op) ? _received[op] : 0;
+        }
         public int Relayed { get; private set; }
 
         /// <summary>Seconds of battery left; it runs down in real time from its last INI.</summary>
@@ -131,7 +137,7 @@ namespace UsarSim
         {
             lock (_lock)
             {
-                LastCommand = op;
+                _received[op] = (_received.ContainsKey(op) ? _received[op] : 0) + 1;
                 if (op == "SKD")
                 {
                     _speed = BitConverter.ToSingle(body, 0);

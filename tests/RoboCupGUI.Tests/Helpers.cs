@@ -120,7 +120,7 @@ namespace RoboCupGUI.Tests
         /// </summary>
         public void Dispose()
         {
-            if (OnUi(() => Field<object>(Form, "fVictims")) != null)
+            if (OnUi(() => !Form.IsDisposed && Field<object>(Form, "fVictims") != null))
                 OnUi(() => Form.Close());
             foreach (var service in Node.Services)
                 if (!service.IsDropped) Node.MainPort(service).PostUnknownType(new DsspDefaultDrop());

@@ -54,7 +54,10 @@ namespace RoboCupGUI.Tests
                 m.Click("btnInitAll");
                 Gui.WaitFor(() => one.Initialized == 1 && two.Initialized == 1, "INI to all");
                 m.Click("btnSPAll");
-                Gui.WaitFor(() => one.LastCommand == "SPG" && two.LastCommand == "SPG", "SPG to all");
+                Gui.WaitFor(() => one.Count("SPG") == 1 && two.Count("SPG") == 1, "SPG to all");
+                m.Click("btnInit");
+                m.Click("btnSP");
+                Gui.WaitFor(() => one.Initialized == 2 && one.Count("SPG") == 2 && two.Count("SPG") == 1, "INI and SPG to the current robot");
                 Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<Button>("btnMap").Enabled), "the first map");
                 m.Click("btnMap");
                 Gui.WaitFor(() => !one.Mapping, "MOF");
@@ -62,26 +65,27 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => one.Mapping, "MON");
 
                 Drag(m.Gui, "picLJoystick", 49 / 2, 0);
-                Gui.WaitFor(() => one.Moving && one.LastCommand == "SKD", "SKD");
+                Gui.WaitFor(() => one.Moving && one.Count("SKD") == 1, "SKD");
                 m.Click("btnStopAll");
-                Gui.WaitFor(() => !one.Moving && two.LastCommand == "ARD", "the stops");
+                Gui.WaitFor(() => !one.Moving && two.Count("ARD") == 3, "the stops");
 
                 Drag(m.Gui, "picLJoystick", 49 / 2, 0);
                 Gui.WaitFor(() => one.Moving, "SKD");
                 Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxRobots").SelectedIndex = 1);
                 Gui.WaitFor(() => !one.Moving && m.GameBot.CurrentView == "Robot2", "the stop and CHVIEW_CMD");
                 Drag(m.Gui, "picRJoystick", 49 / 2, 0);
-                Gui.WaitFor(() => two.LastCommand == "ARD" && two.Moving, "ARD");
+                Gui.WaitFor(() => two.Count("ARD") > 3 && two.Moving, "ARD");
                 m.Click("btnStopAll");
 
-                Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<Control>("pBoxMap").Enabled), "the map");
-                Gui.OnUi(() => Protected(m.Gui.Control<Control>("pBoxMap"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 40, 460, 0)));
-                Gui.WaitFor(() => two.LastCommand == "WAY" && two.Moving, "WAY");
+                m.WaitForMap();
+                m.ClickMap(-2f, 6f, MouseButtons.Left);
+                Gui.WaitFor(() => two.Count("WAY") == 1 && Math.Abs(two.Pose.X + 2f) < 0.5f && Math.Abs(two.Pose.Y - 6f) < 0.5f, "Robot2 at the waypoint", 40);
                 m.Click("btnStopAll");
 
                 one.Pose.X = 10; one.Pose.Y = 0; two.Pose.X = 18; two.Pose.Y = 0;
+                int asked = two.Count("IMR");
                 m.Click("btnIMR");
-                Gui.WaitFor(() => one.Relayed > 0 && two.LastCommand == "IMR", "IMR relayed through Robot1");
+                Gui.WaitFor(() => one.Relayed > 0 && two.Count("IMR") > asked, "IMR relayed through Robot1");
             }
         }
 
