@@ -5,10 +5,9 @@
 // INITIALIZED_MSG; CHVIEW_CMD -> the view changes there; the link's end -> DISCONNECTED_MSG.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Text.RegularExpressions;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core.Attributes;
+using Microsoft.Dss.Core.Transforms;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Robotics.ComStation2009Controller.Proxy;
@@ -85,7 +84,7 @@ namespace DssHost
             if (GameBotLink.Value(line, "StartPoses") != null)
             {
                 START_POSES_MSG poses = new START_POSES_MSG();
-                poses.Body.startPoses = ReadStartPoses(line);
+                poses.Body.startPoses = (List<StartPoses>)TransformBase.Convert(GameBotLink.ReadStartPoses(line), typeof(List<StartPoses>));
                 SendNotification(_submgrPort, poses);
             }
             else if (GameBotLink.Value(line, "Spawned") != null)
@@ -108,30 +107,6 @@ namespace DssHost
         {
             if (_link != null) _link.Close();
             DefaultDropHandler(drop);
-        }
-
-        /// <summary>Reads "NFO {StartPoses n} {Name x,y,z r,p,y} ..." into start poses.</summary>
-        public static List<StartPoses> ReadStartPoses(string line)
-        {
-            List<StartPoses> poses = new List<StartPoses>();
-            foreach (Match m in Regex.Matches(line, @"\{(\S+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+)\}"))
-            {
-                StartPoses pose = new StartPoses();
-                pose.Name = m.Groups[1].Value;
-                pose.xPos = Number(m, 2);
-                pose.yPos = Number(m, 3);
-                pose.zPos = Number(m, 4);
-                pose.xRot = Number(m, 5);
-                pose.yRot = Number(m, 6);
-                pose.zRot = Number(m, 7);
-                poses.Add(pose);
-            }
-            return poses;
-        }
-
-        private static float Number(Match m, int group)
-        {
-            return float.Parse(m.Groups[group].Value, CultureInfo.InvariantCulture);
         }
     }
 }

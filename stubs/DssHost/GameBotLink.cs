@@ -1,11 +1,15 @@
 // The controller stand-ins' line link to USARSim's game-bot port: each line read goes to a CCR port,
 // and the end of the link to another, so that the service handles them in its interleave.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Ccr.Core;
+using Microsoft.Robotics.Services.RoboCupGUI;
 
 namespace DssHost
 {
@@ -53,6 +57,19 @@ namespace DssHost
             start += key.Length + 2;
             int end = line.IndexOf('}', start);
             return end < 0 ? null : line.Substring(start, end - start).Trim();
+        }
+
+        /// <summary>Reads "NFO {StartPoses n} {Name x,y,z r,p,y} ..." into start poses.</summary>
+        public static List<StartPoses> ReadStartPoses(string line)
+        {
+            List<StartPoses> poses = new List<StartPoses>();
+            foreach (Match m in Regex.Matches(line, @"\{(\S+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+) (-?[\d.]+),(-?[\d.]+),(-?[\d.]+)\}"))
+            {
+                float[] n = new float[8];
+                for (int g = 2; g <= 7; g++) n[g] = float.Parse(m.Groups[g].Value, CultureInfo.InvariantCulture);
+                poses.Add(new StartPoses { Name = m.Groups[1].Value, xPos = n[2], yPos = n[3], zPos = n[4], xRot = n[5], yRot = n[6], zRot = n[7] });
+            }
+            return poses;
         }
     }
 }

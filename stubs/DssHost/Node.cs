@@ -11,6 +11,8 @@ using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.Core.Transforms;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
+using Microsoft.Dss.Services.Constructor;
+using Microsoft.Dss.Services.Directory;
 
 namespace DssHost
 {
@@ -39,6 +41,34 @@ namespace DssHost
         public Node(int port)
         {
             _port = port;
+            DsspServiceBase.ForwarderRequested += Serve;
+        }
+
+        /// <summary>The node's own services for a forwarder: its directory and its constructor.</summary>
+        private void Serve(Uri uri, IPort port)
+        {
+            DirectoryPort directory = port as DirectoryPort;
+            if (directory != null)
+                Arbiter.Activate(Arbiter.Receive<Microsoft.Dss.Services.Directory.Get>(true, directory, delegate(Microsoft.Dss.Services.Directory.Get get)
+                {
+                    List<ServiceInfoType> records = new List<ServiceInfoType>();
+                    foreach (DsspServiceBase service in _services) if (!service.IsDropped) records.Add(service.ServiceInfo);
+                    get.ResponsePort.Post(new GetResponseType { RecordList = records.ToArray() });
+                }));
+            ConstructorPort constructor = port as ConstructorPort;
+            if (constructor != null)
+                Arbiter.Activate(Arbiter.Receive<Create>(true, constructor, delegate(Create create)
+                {
+                    if (!_known.ContainsKey(create.Body.Contract))
+                    {
+                        create.ResponsePort.Post(new W3C.Soap.Fault("no service has the contract " + create.Body.Contract));
+                        return;
+                    }
+                    DsspServiceBase service = Create(create.Body.Contract);
+                    JoinPartners(service);
+                    service.StartService();
+                    create.ResponsePort.Post(new CreateResponse { Contract = service.ServiceInfo.Contract, Service = service.ServiceInfo.Service });
+                }));
         }
 
         public IList<DsspServiceBase> Services { get { return _services; } }

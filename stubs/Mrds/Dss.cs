@@ -469,6 +469,16 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             responsePort.Post(new SubscribeResponseType());
         }
 
+        /// <summary>Asks the node for a port that reaches the service at the given address.</summary>
+        public static event Action<Uri, IPort> ForwarderRequested;
+
+        protected T ServiceForwarder<T>(Uri uri) where T : IPort, new()
+        {
+            T port = new T();
+            if (ForwarderRequested != null) ForwarderRequested(uri, port);
+            return port;
+        }
+
         protected void DefaultLookupHandler(DsspDefaultLookup lookup)
         {
             lookup.ResponsePort.Post(_info);
@@ -544,4 +554,20 @@ namespace Microsoft.Dss.Services.ContractManager
             return summaries;
         }
     }
+}
+
+namespace Microsoft.Dss.Services.Directory
+{
+    /// <summary>The node's directory: Get lists the services that run there.</summary>
+    public class GetResponseType
+    {
+        public ServiceInfoType[] RecordList { get; set; }
+    }
+
+    public class Get : DsspOperation<GetRequestType, PortSet<GetResponseType, Fault>>
+    {
+        public Get() : base(GetRequestType.Instance) { }
+    }
+
+    public class DirectoryPort : Port<Get> { }
 }

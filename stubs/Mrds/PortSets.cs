@@ -28,6 +28,26 @@ namespace Microsoft.Ccr.Core
         public static implicit operator Port<T2>(PortSet<T0, T1, T2> portSet) { return portSet.P2; }
     }
 
+    public class PortSet<T0, T1, T2, T3, T4> : PortSet
+    {
+        public PortSet() : base(new Type[] { typeof(T0), typeof(T1), typeof(T2), typeof(T3), typeof(T4) }, new Port<T0>(), new Port<T1>(), new Port<T2>(), new Port<T3>(), new Port<T4>()) { }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4> portSet) { return portSet.P4; }
+    }
+
     public class PortSet<T0, T1, T2, T3, T4, T5, T6> : PortSet
     {
         public PortSet() : base(new Type[] { typeof(T0), typeof(T1), typeof(T2), typeof(T3), typeof(T4), typeof(T5), typeof(T6) }, new Port<T0>(), new Port<T1>(), new Port<T2>(), new Port<T3>(), new Port<T4>(), new Port<T5>(), new Port<T6>()) { }
@@ -52,6 +72,35 @@ namespace Microsoft.Ccr.Core
         public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
         public void Post(T6 item) { P6.Post(item); }
         public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6> portSet) { return portSet.P6; }
+    }
+
+    public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7> : PortSet
+    {
+        public PortSet() : base(new Type[] { typeof(T0), typeof(T1), typeof(T2), typeof(T3), typeof(T4), typeof(T5), typeof(T6), typeof(T7) }, new Port<T0>(), new Port<T1>(), new Port<T2>(), new Port<T3>(), new Port<T4>(), new Port<T5>(), new Port<T6>(), new Port<T7>()) { }
+        public Port<T0> P0 { get { return (Port<T0>)Ports[0]; } }
+        public void Post(T0 item) { P0.Post(item); }
+        public static implicit operator Port<T0>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P0; }
+        public Port<T1> P1 { get { return (Port<T1>)Ports[1]; } }
+        public void Post(T1 item) { P1.Post(item); }
+        public static implicit operator Port<T1>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P1; }
+        public Port<T2> P2 { get { return (Port<T2>)Ports[2]; } }
+        public void Post(T2 item) { P2.Post(item); }
+        public static implicit operator Port<T2>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P2; }
+        public Port<T3> P3 { get { return (Port<T3>)Ports[3]; } }
+        public void Post(T3 item) { P3.Post(item); }
+        public static implicit operator Port<T3>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P3; }
+        public Port<T4> P4 { get { return (Port<T4>)Ports[4]; } }
+        public void Post(T4 item) { P4.Post(item); }
+        public static implicit operator Port<T4>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P4; }
+        public Port<T5> P5 { get { return (Port<T5>)Ports[5]; } }
+        public void Post(T5 item) { P5.Post(item); }
+        public static implicit operator Port<T5>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P5; }
+        public Port<T6> P6 { get { return (Port<T6>)Ports[6]; } }
+        public void Post(T6 item) { P6.Post(item); }
+        public static implicit operator Port<T6>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P6; }
+        public Port<T7> P7 { get { return (Port<T7>)Ports[7]; } }
+        public void Post(T7 item) { P7.Post(item); }
+        public static implicit operator Port<T7>(PortSet<T0, T1, T2, T3, T4, T5, T6, T7> portSet) { return portSet.P7; }
     }
 
     public class PortSet<T0, T1, T2, T3, T4, T5, T6, T7, T8> : PortSet

@@ -3,6 +3,7 @@
 //   INIT {ClassName c} {Name n} {Location x,y,z} {Rotation r,p,y}
 //                                                   -> NFO {Spawned n} {Location x,y,z}  (or ERR {Reason ..})
 //   CHVIEW {Robot n} {Camera c} {Client ip}         -> NFO {View n} {Camera c}
+// and passes on the lines that the bots report (MISSTA) to every client.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +24,19 @@ namespace UsarSim
         {
             _world = world;
             _listener = new TcpListener(IPAddress.Loopback, port);
+            world.Reported += Broadcast;
+        }
+
+        /// <summary>Sends a line to every client of the game-bot port.</summary>
+        private void Broadcast(string line)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(line + "\r\n");
+            lock (_clients)
+                foreach (TcpClient client in _clients)
+                {
+                    try { lock (client) client.GetStream().Write(bytes, 0, bytes.Length); }
+                    catch (Exception) { }
+                }
         }
 
         public string CurrentView { get; private set; }
@@ -58,16 +72,19 @@ namespace UsarSim
             try
             {
                 StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
-                StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    string reply = Answer(line);
-                    if (reply != null) writer.WriteLine(reply);
+                    byte[] reply = Encoding.ASCII.GetBytes(Answer(line) + "\r\n");
+                    lock (client) client.GetStream().Write(reply, 0, reply.Length);
                 }
             }
             catch (Exception) { }
-            finally { client.Close(); }
+            finally
+            {
+                lock (_clients) _clients.Remove(client);
+                client.Close();
+            }
         }
 
         /// <summary>The value of "{Key value}" in a command line, or null.</summary>

@@ -261,6 +261,16 @@ namespace UsarSim
         /// <summary>A camera picture: the robot's name, position and the time drawn on it.</summary>
         public byte[] ImageFrame()
         {
+            byte[] jpeg = Picture(Name + " (" + Type + ")", Pose);
+            byte[] body = new byte[4 + jpeg.Length];
+            BitConverter.GetBytes(jpeg.Length).CopyTo(body, 0);
+            jpeg.CopyTo(body, 4);
+            return Frame("IMG", body);
+        }
+
+        /// <summary>A JPEG picture with a label, a position and the time drawn on it.</summary>
+        public static byte[] Picture(string label, Pose pose)
+        {
             MemoryStream jpeg = new MemoryStream();
             using (Bitmap picture = new Bitmap(160, 120))
             using (Graphics g = Graphics.FromImage(picture))
@@ -268,15 +278,12 @@ namespace UsarSim
             {
                 g.Clear(Color.FromArgb(90, 110, 140));
                 g.FillRectangle(Brushes.DimGray, 0, 80, 160, 40);
-                g.DrawString(Name + " (" + Type + ")", font, Brushes.White, 4, 4);
-                g.DrawString(Pose.Location, font, Brushes.White, 4, 20);
+                g.DrawString(label, font, Brushes.White, 4, 4);
+                g.DrawString(pose.Location, font, Brushes.White, 4, 20);
                 g.DrawString(DateTime.Now.ToString("HH:mm:ss.f"), font, Brushes.White, 4, 36);
                 picture.Save(jpeg, ImageFormat.Jpeg);
             }
-            byte[] body = new byte[4 + jpeg.Length];
-            BitConverter.GetBytes((int)jpeg.Length).CopyTo(body, 0);
-            jpeg.ToArray().CopyTo(body, 4);
-            return Frame("IMG", body);
+            return jpeg.ToArray();
         }
 
         public bool TakeImageRequest()

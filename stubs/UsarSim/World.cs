@@ -43,6 +43,14 @@ namespace UsarSim
         public readonly Dictionary<string, Pose> Bots = new Dictionary<string, Pose>();
         public readonly Dictionary<string, string> BotClasses = new Dictionary<string, string>();
 
+        /// <summary>Lines that the bots report on the game-bot port.</summary>
+        public event Action<string> Reported;
+
+        public void Report(string line)
+        {
+            if (Reported != null) Reported(line);
+        }
+
         public World()
         {
             StartPoses.Add(new Pose { Name = "CommStation", X = 0f, Y = 0f, Z = 1.8f });

@@ -2,9 +2,9 @@
 //   INIT {Robot name} {Port p}  -> INITREPLY {Status OK}
 //   DNS {Robot name}            -> DNSREPLY {Robot name} {Port p}   (the robot's own WSS port)
 //   GETSS {Robot name}          -> GETSSREPLY {Robot name} {Strength s}  (comm station to robot, dBm)
-// and one port per robot whose connection is the link to that robot. It also runs the robots: every
-// tenth of a second they move; every second each linked robot sends RSS and, while mapping, MAP; a
-// robot asked for an image (IMR) sends IMG.
+// and one port per robot whose connection is the link to that robot (the RoboCup 2009 GUI's robots,
+// then the 2008 GUI's AirRobots). It also runs the robots: every tenth of a second they move; every
+// second each linked robot sends RSS and, while mapping, MAP; a robot asked for an image sends one.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,11 +25,13 @@ namespace UsarSim
         private Timer _clock;
         private int _ticks;
 
-        public Wss(World world, int port, float cutOff, IEnumerable<string> robots)
+        public Wss(World world, int port, float cutOff, IEnumerable<string> robots, IEnumerable<string> airRobots = null)
         {
             _world = world;
             _port = port;
             CutOff = cutOff;
+            AirRobots = new List<AirRobot>();
+            foreach (string name in airRobots ?? new string[0]) AirRobots.Add(new AirRobot(world, name));
             Robots = new List<Robot>();
             foreach (string spec in robots)
             {
@@ -41,6 +43,7 @@ namespace UsarSim
         }
 
         public List<Robot> Robots { get; private set; }
+        public List<AirRobot> AirRobots { get; private set; }
         public float CutOff { get; private set; }
         public Dictionary<string, int> Registered = new Dictionary<string, int>();
 
@@ -63,6 +66,13 @@ namespace UsarSim
 
         public int RobotPort(Robot robot) { return _port + robot.Number; }
 
+        public AirRobot AirRobot(string name)
+        {
+            return AirRobots.Find(delegate(AirRobot r) { return r.Name == name; });
+        }
+
+        public int AirRobotPort(AirRobot robot) { return _port + Robots.Count + 1 + AirRobots.IndexOf(robot); }
+
         public void Start()
         {
             Listen(_port, Control);
@@ -70,6 +80,11 @@ namespace UsarSim
             {
                 Robot r = robot;
                 Listen(RobotPort(r), delegate(TcpClient client) { r.Attach(client); });
+            }
+            foreach (AirRobot airRobot in AirRobots)
+            {
+                AirRobot a = airRobot;
+                Listen(AirRobotPort(a), delegate(TcpClient client) { a.Attach(client); });
             }
             _clock = new Timer(Tick, null, 100, 100);
         }
@@ -123,17 +138,19 @@ namespace UsarSim
             string command = line.Split(' ')[0];
             string name = GameBotServer.Value(line, "Robot");
             Robot robot = name == null ? null : Robot(name);
+            AirRobot airRobot = name == null ? null : AirRobot(name);
+            Pose pose = robot != null ? robot.Pose : airRobot != null ? airRobot.Pose : null;
             if (command == "INIT")
             {
                 lock (Registered) Registered[name ?? ""] = Convert.ToInt32(GameBotServer.Value(line, "Port") ?? "0");
                 return "INITREPLY {Status OK}";
             }
             if (command == "DNS")
-                return "DNSREPLY {Robot " + name + "} {Port " + (robot == null ? -1 : RobotPort(robot)) + "}";
+                return "DNSREPLY {Robot " + name + "} {Port " + (robot != null ? RobotPort(robot) : airRobot != null ? AirRobotPort(airRobot) : -1) + "}";
             if (command == "GETSS")
             {
-                if (robot == null) return "GETSSREPLY {Robot " + name + "} {Error unknown robot}";
-                return "GETSSREPLY {Robot " + name + "} {Strength " + World.Signal(Station, robot.Pose).ToString("0.00", CultureInfo.InvariantCulture) + "}";
+                if (pose == null) return "GETSSREPLY {Robot " + name + "} {Error unknown robot}";
+                return "GETSSREPLY {Robot " + name + "} {Strength " + World.Signal(Station, pose).ToString("0.00", CultureInfo.InvariantCulture) + "}";
             }
             return "ERR {Reason unknown command " + command + "}";
         }
@@ -157,6 +174,11 @@ namespace UsarSim
                     if (robot.Mapping) robot.SendToStation(robot.MapFrame());
                 }
                 if (tick % 2 == 0 && robot.TakeImageRequest()) robot.SendToStation(robot.ImageFrame());
+            }
+            foreach (AirRobot airRobot in AirRobots)
+            {
+                airRobot.Move(0.1f);
+                if (tick % 2 == 0) airRobot.Report(tick % 10 == 0);
             }
         }
     }

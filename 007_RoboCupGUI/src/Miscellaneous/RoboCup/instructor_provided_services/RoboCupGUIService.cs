@@ -97,6 +97,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                         Arbiter.ReceiveWithIterator<OnChangeJoystick>(true, _eventsPort, OnChangeJoystickHandler),
 
                         Arbiter.ReceiveWithIterator<CONNECT_CMD>(true, _mainPort, CONNECT_CMDHandler),
+                        Arbiter.ReceiveWithIterator<DISCONNECT_CMD>(true, _mainPort, DISCONNECT_CMDHandler),
                         Arbiter.ReceiveWithIterator<GET_POSES_CMD>(true, _mainPort, GET_POSES_CMDHandler),
                         Arbiter.ReceiveWithIterator<INIT_CMD>(true, _mainPort, INIT_CMDHandler),
                         Arbiter.ReceiveWithIterator<WAYPOINT_CMD>(true, _mainPort, WAYPOINT_CMDHandler),
@@ -242,6 +243,16 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             {
                 SendNotification<CONNECT_CMD>(_submgrPort, connectCMD);
                 connectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
+            }
+            yield break;
+        }
+
+        IEnumerator<ITask> DISCONNECT_CMDHandler(DISCONNECT_CMD disconnectCMD)
+        {
+            if (Connected)
+            {
+                SendNotification<DISCONNECT_CMD>(_submgrPort, disconnectCMD);
+                disconnectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             }
             yield break;
         }
