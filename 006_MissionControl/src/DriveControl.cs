@@ -73,6 +73,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         #region Recording the Mission
         private StreamWriter fVictims, fPath, fWSS, fIniPose, fVictimInfo, fMIF, fMID;
+        private StreamWriter fGroundPath;
         #endregion
 
         #region WSS Message Parsing
@@ -119,6 +120,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             Console.WriteLine("Now Generating TIFF image for AirRobot path...");
             fVictims.Close();
             fPath.Close();
+            fGroundPath.Close();
             fWSS.Close();
             fVictimInfo.Close();
             fMIF.Close();
@@ -833,6 +835,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 /* Initial Writers */
                 fVictims = new StreamWriter(@"RoboCup/Victim_Locations.txt");
                 fPath = new StreamWriter(@"RoboCup/AirRobotPath.txt");
+                fGroundPath = new StreamWriter(@"RoboCup/GroundRobotPath.txt");
                 fWSS = new StreamWriter(@"RoboCup/WSS.txt");
                 fIniPose = new StreamWriter(@"RoboCup/INIPOSE.txt");
                 fVictimInfo = new StreamWriter(@"RoboCup/Victim_Information.txt");
@@ -1074,6 +1077,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 zPos = Convert.ToSingle(((XmlElement)MOAST.GetElementsByTagName("ZPosition")[0]).InnerText);
 
                 gRobotXPos = xPos; gRobotYPos = yPos;
+                fGroundPath.WriteLine(xPos + "," + yPos); fGroundPath.Flush();
 
                 if (!cBoxZom.Enabled)
                 {

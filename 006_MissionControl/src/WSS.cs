@@ -33,7 +33,15 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             if (link == "GUIListen")
             {
                 TcpListener listener = new TcpListener(IPAddress.Parse(ip), port);
-                listener.Start();
+                try
+                {
+                    listener.Start();
+                }
+                catch (SocketException e)
+                {
+                    Console.WriteLine("GUI: cannot listen on " + ip + ":" + port + ": " + e.Message);
+                    return;
+                }
                 Start(delegate()
                 {
                     while (true)

@@ -169,16 +169,17 @@ namespace Microsoft.Dss.Core.Transforms
             }
             object copy = Activator.CreateInstance(target);
             const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
-            foreach (PropertyInfo to in target.GetProperties(flags))
+            foreach (MemberInfo to in target.GetMembers(flags))
             {
-                PropertyInfo from = value.GetType().GetProperty(to.Name, flags);
-                if (to.CanWrite && from != null && from.CanRead && to.GetIndexParameters().Length == 0)
-                    to.SetValue(copy, Convert(from.GetValue(value, null), to.PropertyType), null);
-            }
-            foreach (FieldInfo to in target.GetFields(flags))
-            {
-                FieldInfo from = value.GetType().GetField(to.Name, flags);
-                if (from != null) to.SetValue(copy, Convert(from.GetValue(value), to.FieldType));
+                PropertyInfo toProperty = to as PropertyInfo;
+                FieldInfo toField = to as FieldInfo;
+                if ((toProperty == null || !toProperty.CanWrite || toProperty.GetIndexParameters().Length > 0) && toField == null) continue;
+                PropertyInfo fromProperty = value.GetType().GetProperty(to.Name, flags);
+                FieldInfo fromField = value.GetType().GetField(to.Name, flags);
+                if ((fromProperty == null || !fromProperty.CanRead || fromProperty.GetIndexParameters().Length > 0) && fromField == null) continue;
+                object member = fromField != null ? fromField.GetValue(value) : fromProperty.GetValue(value, null);
+                if (toField != null) toField.SetValue(copy, Convert(member, toField.FieldType));
+                else toProperty.SetValue(copy, Convert(member, toProperty.PropertyType), null);
             }
             return copy;
         }

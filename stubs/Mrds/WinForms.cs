@@ -1,6 +1,6 @@
 // Stand-in for the CCR's Windows Forms adapter (Microsoft.Ccr.Adapters.WinForms) of Microsoft Robotics
-// Developer Studio: one window thread for all services; RunForm creates and shows a service's form
-// there and FormInvoke runs code on it.
+// Developer Studio: one window thread for all services, which outlives a failing window handler;
+// RunForm creates and shows a service's form there and FormInvoke runs code on it.
 using System;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,7 +66,17 @@ namespace Microsoft.Ccr.Adapters.WinForms
                         IntPtr handle = c.Handle;
                         _marshal = c;
                         ready.Set();
-                        Application.Run();
+                        // a window handler's failure is reported and the window thread goes on
+                        Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { Console.Error.WriteLine("WinForms: " + e.Exception); };
+                        while (true)
+                        {
+                            try
+                            {
+                                Application.Run();
+                                return;
+                            }
+                            catch (Exception e) { Console.Error.WriteLine("WinForms: " + e); }
+                        }
                     });
                     ui.IsBackground = true;
                     ui.SetApartmentState(ApartmentState.STA);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -121,7 +122,12 @@ namespace RoboCupGUI.Tests
         public void Dispose()
         {
             if (OnUi(() => !Form.IsDisposed && Field<object>(Form, "fVictims") != null))
+            {
                 OnUi(() => Form.Close());
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (DateTime.Now < end && Node.Services.Any(s => s.GetType().GetField("_driveControl", Members) != null && !s.IsDropped))
+                    Thread.Sleep(50);
+            }
             foreach (var service in Node.Services)
                 if (!service.IsDropped) Node.MainPort(service).PostUnknownType(new DsspDefaultDrop());
             WaitFor(() => OnUi(() => Form.IsDisposed), "the window to close");

@@ -18,7 +18,14 @@ namespace RoboCupGUI.Tests
             Wss = new Wss(World, 5874, -90, robots ?? new[] { "Robot1:P2AT", "Robot2:AirRobot" });
             GameBot.Start();
             Wss.Start();
-            Gui = new Gui("RoboCup2009GUI.manifest.xml");
+            try { Gui = new Gui("RoboCup2009GUI.manifest.xml"); }
+            catch { StopServers(); throw; }
+            try { Prepare(linkRobots); }
+            catch { Dispose(); throw; }
+        }
+
+        private void Prepare(bool linkRobots)
+        {
             Click("btnConnect");
             Gui.WaitFor(() => Text("btnConnect") == "Disconnect", "the start poses");
             Click("btnSpawn");
@@ -69,11 +76,13 @@ namespace RoboCupGUI.Tests
         public void Dispose()
         {
             try { Gui.Dispose(); }
-            finally
-            {
-                Wss.Stop();
-                GameBot.Stop();
-            }
+            finally { StopServers(); }
+        }
+
+        private void StopServers()
+        {
+            Wss.Stop();
+            GameBot.Stop();
         }
     }
 }

@@ -34,36 +34,38 @@ namespace RoboCupGUI.Tests
         public void G2_JoystickChoiceAxesButtonsAndMouseDragReachTheForm()
         {
             using (Gui gui = new Gui(Manifest))
-            {
-                GameControllerService pad = gui.Service<GameControllerService>();
-                ComboBox joysticks = gui.Control<ComboBox>("cbJoystick");
-                Gui.WaitFor(() => Gui.OnUi(() => joysticks.Items.Count) == 2, "the joystick list");
-
-                Gui.OnUi(() => joysticks.SelectedIndex = 1);
-                Gui.WaitFor(() => ((GameControllerState)Gui.Answer(Send(pad, new Get()))).Controller.InstanceName == "Gamepad 2", "ChangeController");
-
-                Axes axes = new Axes { X = 500, Y = -300, Z = 200, Rz = 100 };
-                Gui.Answer(Send(pad, new UpdateAxes(axes)));
-                Label left = gui.Control<Label>("lblLJoy"), right = gui.Control<Label>("lblRJoy");
-                Gui.WaitFor(() => Gui.OnUi(() => left.Text) == "500,300" && Gui.OnUi(() => right.Text) == "200,-100", "the axes labels");
-                Assert.NotNull(Gui.OnUi(() => gui.Control<PictureBox>("picLJoystick").Image));
-
-                Buttons buttons = new Buttons { Pressed = new List<bool> { true, false, false, false, false, false, false, false } };
-                Gui.Answer(Send(pad, new UpdateButtons(buttons)));
-                Label pressed = gui.Control<Label>("lblButtons");
-                Gui.WaitFor(() => Gui.OnUi(() => pressed.Text) == "X O O O O O O O", "the buttons label");
-
-                PictureBox stick = gui.Control<PictureBox>("picLJoystick");
-                Gui.OnUi(() =>
-                {
-                    MouseEventArgs drag = new MouseEventArgs(MouseButtons.Left, 0, stick.Width, 0, 0);
-                    stick.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stick, new object[] { drag });
-                });
-                Assert.Equal("1000,1000", Gui.OnUi(() => left.Text));
-            }
+                JoystickReachesTheForm(gui);
         }
 
-        private static T Send<T>(GameControllerService pad, Microsoft.Dss.ServiceModel.Dssp.DsspOperation op) where T : class { return null; }
+        /// <summary>Choosing the other joystick, its axes and buttons, and a drag of the on-screen stick.</summary>
+        public static void JoystickReachesTheForm(Gui gui)
+        {
+            GameControllerService pad = gui.Service<GameControllerService>();
+            ComboBox joysticks = gui.Control<ComboBox>("cbJoystick");
+            Gui.WaitFor(() => Gui.OnUi(() => joysticks.Items.Count) == 2, "the joystick list");
+
+            Gui.OnUi(() => joysticks.SelectedIndex = 1);
+            Gui.WaitFor(() => ((GameControllerState)Gui.Answer(Send(pad, new Get()))).Controller.InstanceName == "Gamepad 2", "ChangeController");
+
+            Axes axes = new Axes { X = 500, Y = -300, Z = 200, Rz = 100 };
+            Gui.Answer(Send(pad, new UpdateAxes(axes)));
+            Label left = gui.Control<Label>("lblLJoy"), right = gui.Control<Label>("lblRJoy");
+            Gui.WaitFor(() => Gui.OnUi(() => left.Text) == "500,300" && Gui.OnUi(() => right.Text) == "200,-100", "the axes labels");
+            Assert.NotNull(Gui.OnUi(() => gui.Control<PictureBox>("picLJoystick").Image));
+
+            Buttons buttons = new Buttons { Pressed = new List<bool> { true, false, false, false, false, false, false, false } };
+            Gui.Answer(Send(pad, new UpdateButtons(buttons)));
+            Label pressed = gui.Control<Label>("lblButtons");
+            Gui.WaitFor(() => Gui.OnUi(() => pressed.Text) == "X O O O O O O O", "the buttons label");
+
+            PictureBox stick = gui.Control<PictureBox>("picLJoystick");
+            Gui.OnUi(() =>
+            {
+                MouseEventArgs drag = new MouseEventArgs(MouseButtons.Left, 0, stick.Width, 0, 0);
+                stick.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stick, new object[] { drag });
+            });
+            Assert.Equal("1000,1000", Gui.OnUi(() => left.Text));
+        }
 
         private static Microsoft.Ccr.Core.PortSet<GameControllerState, W3C.Soap.Fault> Send(GameControllerService pad, Get get)
         {
