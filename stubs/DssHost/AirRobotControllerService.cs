@@ -19,7 +19,7 @@ using submgr = Microsoft.Dss.Services.SubscriptionManager;
 namespace DssHost
 {
     [Contract(Contract.Identifier)]
-    public class AirRobotControllerService : DsspServiceBase
+    public class AirRobotControllerService : GameBotController
     {
         [ServicePort("/airrobotcontroller")]
         private AirRobotControllerOperations _mainPort = new AirRobotControllerOperations();
@@ -31,10 +31,7 @@ namespace DssHost
         private gui.RoboCupGUIOperations _guiPort = new gui.RoboCupGUIOperations();
         private gui.RoboCupGUIOperations _guiNotify = new gui.RoboCupGUIOperations();
 
-        private readonly Port<string> _gameBotLines = new Port<string>();
-        private readonly Port<GameBotClosed> _gameBotClosed = new Port<GameBotClosed>();
         private readonly Dictionary<string, string> _spawning = new Dictionary<string, string>();
-        private GameBotLink _link;
 
         public AirRobotControllerService(DsspServiceCreationPort creationPort) : base(creationPort) { }
 
@@ -44,11 +41,11 @@ namespace DssHost
                 new TeardownReceiverGroup(Arbiter.Receive<DsspDefaultDrop>(false, _mainPort, DropHandler)),
                 new ExclusiveReceiverGroup(
                     Arbiter.Receive<gui.CONNECT_CMD>(true, _guiNotify, ConnectHandler),
-                    Arbiter.Receive<gui.DISCONNECT_CMD>(true, _guiNotify, delegate(gui.DISCONNECT_CMD d) { if (_link != null) _link.Close(); }),
+                    Arbiter.Receive<gui.DISCONNECT_CMD>(true, _guiNotify, delegate(gui.DISCONNECT_CMD d) { CloseLink(); }),
                     Arbiter.Receive<gui.GET_POSES_CMD>(true, _guiNotify, delegate(gui.GET_POSES_CMD c) { Send("GETSTARTPOSES"); }),
                     Arbiter.Receive<gui.INIT_CMD>(true, _guiNotify, InitHandler),
-                    Arbiter.Receive<string>(true, _gameBotLines, GameBotLineHandler),
-                    Arbiter.Receive<GameBotClosed>(true, _gameBotClosed, GameBotClosedHandler)),
+                    Arbiter.Receive<string>(true, GameBotLines, GameBotLineHandler),
+                    Arbiter.Receive<GameBotClosed>(true, GameBotClosedPort, GameBotClosedHandler)),
                 new ConcurrentReceiverGroup(
                     Arbiter.Receive<DsspDefaultLookup>(true, _mainPort, DefaultLookupHandler),
                     Arbiter.Receive<Subscribe>(true, _mainPort, delegate(Subscribe s) { SubscribeHelper(_submgrPort, s.Body, s.ResponsePort); }))));
@@ -56,25 +53,10 @@ namespace DssHost
             DirectoryInsert();
         }
 
-        private void Send(string line)
-        {
-            if (_link != null) _link.Send(line);
-        }
-
         private void ConnectHandler(gui.CONNECT_CMD connect)
         {
-            if (_link != null) _link.Close();
-            try
-            {
-                _link = new GameBotLink(connect.Body.IP, connect.Body.gameBotPort, _gameBotLines, _gameBotClosed);
-            }
-            catch (Exception e)
-            {
-                _link = null;
-                LogError("cannot reach USARSim at " + connect.Body.IP + ":" + connect.Body.gameBotPort + ": " + e.Message);
-                return;
-            }
-            SendNotification(_submgrPort, new CONNECTED_MSG());
+            if (OpenLink(connect.Body.IP, connect.Body.gameBotPort))
+                SendNotification(_submgrPort, new CONNECTED_MSG());
         }
 
         private void InitHandler(gui.INIT_CMD init)
@@ -131,14 +113,7 @@ namespace DssHost
 
         private void GameBotClosedHandler(GameBotClosed closed)
         {
-            _link = null;
             SendNotification(_submgrPort, new DISCONNECTED_MSG());
-        }
-
-        private void DropHandler(DsspDefaultDrop drop)
-        {
-            if (_link != null) _link.Close();
-            DefaultDropHandler(drop);
         }
     }
 }

@@ -17,7 +17,7 @@ using submgr = Microsoft.Dss.Services.SubscriptionManager;
 namespace DssHost
 {
     [Contract(Contract.Identifier)]
-    public class ComStation2009ControllerService : DsspServiceBase
+    public class ComStation2009ControllerService : GameBotController
     {
         [ServicePort("/comstation2009controller")]
         private ComStation2009ControllerOperations _mainPort = new ComStation2009ControllerOperations();
@@ -29,9 +29,6 @@ namespace DssHost
         private gui.RoboCup2009GUIOperations _guiPort = new gui.RoboCup2009GUIOperations();
         private gui.RoboCup2009GUIOperations _guiNotify = new gui.RoboCup2009GUIOperations();
 
-        private readonly Port<string> _gameBotLines = new Port<string>();
-        private readonly Port<GameBotClosed> _gameBotClosed = new Port<GameBotClosed>();
-        private GameBotLink _link;
 
         public ComStation2009ControllerService(DsspServiceCreationPort creationPort) : base(creationPort) { }
 
@@ -44,8 +41,8 @@ namespace DssHost
                     Arbiter.Receive<gui.GET_POSES_CMD>(true, _guiNotify, delegate(gui.GET_POSES_CMD c) { Send("GETSTARTPOSES"); }),
                     Arbiter.Receive<gui.INIT_CMD>(true, _guiNotify, InitHandler),
                     Arbiter.Receive<gui.CHVIEW_CMD>(true, _guiNotify, delegate(gui.CHVIEW_CMD c) { Send("CHVIEW {Robot " + c.Body.RobotName + "} {Camera " + c.Body.CameraName + "} {Client " + c.Body.IP + "}"); }),
-                    Arbiter.Receive<string>(true, _gameBotLines, GameBotLineHandler),
-                    Arbiter.Receive<GameBotClosed>(true, _gameBotClosed, GameBotClosedHandler)),
+                    Arbiter.Receive<string>(true, GameBotLines, GameBotLineHandler),
+                    Arbiter.Receive<GameBotClosed>(true, GameBotClosedPort, GameBotClosedHandler)),
                 new ConcurrentReceiverGroup(
                     Arbiter.Receive<DsspDefaultLookup>(true, _mainPort, DefaultLookupHandler),
                     Arbiter.Receive<Subscribe>(true, _mainPort, delegate(Subscribe s) { SubscribeHelper(_submgrPort, s.Body, s.ResponsePort); }))));
@@ -53,25 +50,10 @@ namespace DssHost
             DirectoryInsert();
         }
 
-        private void Send(string line)
-        {
-            if (_link != null) _link.Send(line);
-        }
-
         private void ConnectHandler(gui.CONNECT_CMD connect)
         {
-            if (_link != null) _link.Close();
-            try
-            {
-                _link = new GameBotLink(connect.Body.IP, connect.Body.gameBotPort, _gameBotLines, _gameBotClosed);
-            }
-            catch (Exception e)
-            {
-                _link = null;
-                LogError("cannot reach USARSim at " + connect.Body.IP + ":" + connect.Body.gameBotPort + ": " + e.Message);
-                return;
-            }
-            SendNotification(_submgrPort, new CONNECTED_MSG());
+            if (OpenLink(connect.Body.IP, connect.Body.gameBotPort))
+                SendNotification(_submgrPort, new CONNECTED_MSG());
         }
 
         private void InitHandler(gui.INIT_CMD init)
@@ -99,14 +81,7 @@ namespace DssHost
 
         private void GameBotClosedHandler(GameBotClosed closed)
         {
-            _link = null;
             SendNotification(_submgrPort, new DISCONNECTED_MSG());
-        }
-
-        private void DropHandler(DsspDefaultDrop drop)
-        {
-            if (_link != null) _link.Close();
-            DefaultDropHandler(drop);
         }
     }
 }

@@ -9,11 +9,56 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Ccr.Core;
+using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Robotics.Services.RoboCupGUI;
 
 namespace DssHost
 {
     public class GameBotClosed { }
+
+    /// <summary>What the controller stand-ins share: their link to the game-bot port, read in their interleave.</summary>
+    public abstract class GameBotController : DsspServiceBase
+    {
+        protected readonly Port<string> GameBotLines = new Port<string>();
+        protected readonly Port<GameBotClosed> GameBotClosedPort = new Port<GameBotClosed>();
+        private GameBotLink _link;
+
+        protected GameBotController(DsspServiceCreationPort creationPort) : base(creationPort) { }
+
+        protected void Send(string line)
+        {
+            if (_link != null) _link.Send(line);
+        }
+
+        /// <summary>Opens the link, closing an earlier one; false, and logged, where USARSim cannot be reached.</summary>
+        protected bool OpenLink(string ip, int port)
+        {
+            CloseLink();
+            try
+            {
+                _link = new GameBotLink(ip, port, GameBotLines, GameBotClosedPort);
+                return true;
+            }
+            catch (Exception e)
+            {
+                LogError("cannot reach USARSim at " + ip + ":" + port + ": " + e.Message);
+                return false;
+            }
+        }
+
+        protected void CloseLink()
+        {
+            if (_link != null) _link.Close();
+            _link = null;
+        }
+
+        protected void DropHandler(DsspDefaultDrop drop)
+        {
+            CloseLink();
+            DefaultDropHandler(drop);
+        }
+    }
 
     public class GameBotLink
     {
