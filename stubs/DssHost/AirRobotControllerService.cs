@@ -3,9 +3,11 @@
 // notifications: CONNECT_CMD -> link to the game-bot port, CONNECTED_MSG; GET_POSES_CMD ->
 // START_POSES_MSG; INIT_CMD -> spawns the comm station or the AirRobot, INITIALIZED_MSG with the kind;
 // DISCONNECT_CMD or the link's end -> DISCONNECTED_MSG; USARSim's mission package status -> MIS_STA_MSG.
+// Every second it reads the GUI's state (Get), and a new waypoint there sends the AirRobot to it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
@@ -32,25 +34,47 @@ namespace DssHost
         private gui.RoboCupGUIOperations _guiNotify = new gui.RoboCupGUIOperations();
 
         private readonly Dictionary<string, string> _spawning = new Dictionary<string, string>();
+        private readonly Port<DateTime> _seconds = new Port<DateTime>();
+        private Timer _clock;
+        private float _waypointTime;
 
         public AirRobotControllerService(DsspServiceCreationPort creationPort) : base(creationPort) { }
 
         protected override void Start()
         {
             Activate(Arbiter.Interleave(
-                new TeardownReceiverGroup(Arbiter.Receive<DsspDefaultDrop>(false, _mainPort, DropHandler)),
+                new TeardownReceiverGroup(Arbiter.Receive<DsspDefaultDrop>(false, _mainPort, delegate(DsspDefaultDrop drop) { _clock.Dispose(); DropHandler(drop); })),
                 new ExclusiveReceiverGroup(
                     Arbiter.Receive<gui.CONNECT_CMD>(true, _guiNotify, ConnectHandler),
                     Arbiter.Receive<gui.DISCONNECT_CMD>(true, _guiNotify, delegate(gui.DISCONNECT_CMD d) { CloseLink(); }),
                     Arbiter.Receive<gui.GET_POSES_CMD>(true, _guiNotify, delegate(gui.GET_POSES_CMD c) { Send("GETSTARTPOSES"); }),
                     Arbiter.Receive<gui.INIT_CMD>(true, _guiNotify, InitHandler),
                     Arbiter.Receive<string>(true, GameBotLines, GameBotLineHandler),
-                    Arbiter.Receive<GameBotClosed>(true, GameBotClosedPort, GameBotClosedHandler)),
+                    Arbiter.Receive<GameBotClosed>(true, GameBotClosedPort, GameBotClosedHandler),
+                    Arbiter.ReceiveWithIterator<DateTime>(true, _seconds, WaypointHandler)),
                 new ConcurrentReceiverGroup(
                     Arbiter.Receive<DsspDefaultLookup>(true, _mainPort, DefaultLookupHandler),
                     Arbiter.Receive<Subscribe>(true, _mainPort, delegate(Subscribe s) { SubscribeHelper(_submgrPort, s.Body, s.ResponsePort); }))));
             _guiPort.Subscribe(_guiNotify);
             DirectoryInsert();
+            _clock = new Timer(delegate { _seconds.Post(DateTime.Now); }, null, 1000, 1000);
+        }
+
+        private IEnumerator<ITask> WaypointHandler(DateTime now)
+        {
+            string airRobot = null;
+            foreach (KeyValuePair<string, string> spawned in _spawning) if (spawned.Value == "AirRobot") airRobot = spawned.Key;
+            if (!Linked || airRobot == null) yield break;
+            gui.Get get = new gui.Get();
+            _guiPort.Post(get);
+            yield return Arbiter.Choice(get.ResponsePort,
+                delegate(gui.RoboCupGUIState state)
+                {
+                    if (state.TimeStamp == _waypointTime) return;
+                    _waypointTime = state.TimeStamp;
+                    Send("WAYPOINT {Robot " + airRobot + "} {Location " + state.xPos.ToString(CultureInfo.InvariantCulture) + "," + state.yPos.ToString(CultureInfo.InvariantCulture) + "}");
+                },
+                delegate(W3C.Soap.Fault fault) { LogError(fault); });
         }
 
         private void ConnectHandler(gui.CONNECT_CMD connect)

@@ -26,6 +26,8 @@ namespace DssHost
 
         protected GameBotController(DsspServiceCreationPort creationPort) : base(creationPort) { }
 
+        protected bool Linked { get { return _link != null; } }
+
         protected void Send(string line)
         {
             if (_link != null) _link.Send(line);

@@ -4,6 +4,7 @@
 //                 SEN {Time t} {Type GPS} {Name GPS} {Latitude deg,min,N} {Longitude deg,min,E} {Fix 1} {Satellites 8}
 //                 IMG {Size n} and n bytes of JPEG: the camera's picture, the next one after each IOK
 //   from the GUI: ADR forward altitude lateral yaw true   (per cent of 5 m/s and of 90 degrees/s)
+//                 (and it flies to the waypoint that the game-bot port gives it, until the next ADR)
 //                 MIS package 1 link value order | GET MisPkg | IOK | CAC robot Camera ip
 // Once asked for its mission package it reports it on the game-bot port every second:
 //   MISSTA {Time t} {Name CameraPanTilt} {Link 1} {Value v} {Torque 0} {Link 2} {Value v} {Torque 0}
@@ -71,6 +72,7 @@ namespace UsarSim
         {
             if (words[0] == "ADR" && words.Length >= 5)
             {
+                lock (_world.Waypoints) _world.Waypoints.Remove(Name);
                 _forward = Number(words[1]) / 100 * 5;
                 _up = Number(words[2]) / 100 * 5;
                 _lateral = Number(words[3]) / 100 * 5;
@@ -90,6 +92,19 @@ namespace UsarSim
         {
             Pose pose = Pose;
             if (pose == null) return;
+            float[] target;
+            lock (_world.Waypoints) _world.Waypoints.TryGetValue(Name, out target);
+            if (target != null)
+            {
+                float dx = target[0] - pose.X, dy = target[1] - pose.Y, distance = (float)Math.Sqrt(dx * dx + dy * dy);
+                float step = Math.Min(distance, 2f * dt);
+                if (distance > 0.01f)
+                {
+                    pose.X += dx / distance * step;
+                    pose.Y += dy / distance * step;
+                }
+                return;
+            }
             pose.Yaw += _yawRate * dt;
             pose.X += (float)(_forward * Math.Cos(pose.Yaw) - _lateral * Math.Sin(pose.Yaw)) * dt;
             pose.Y += (float)(_forward * Math.Sin(pose.Yaw) + _lateral * Math.Cos(pose.Yaw)) * dt;

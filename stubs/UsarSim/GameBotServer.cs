@@ -3,6 +3,7 @@
 //   INIT {ClassName c} {Name n} {Location x,y,z} {Rotation r,p,y}
 //                                                   -> NFO {Spawned n} {Location x,y,z}  (or ERR {Reason ..})
 //   CHVIEW {Robot n} {Camera c} {Client ip}         -> NFO {View n} {Camera c}
+//   WAYPOINT {Robot n} {Location x,y}               -> NFO {Waypoint n}  (the bot flies there)
 // and passes on the lines that the bots report (MISSTA) to every client.
 using System;
 using System.Collections.Generic;
@@ -118,6 +119,13 @@ namespace UsarSim
             {
                 CurrentView = Value(line, "Robot");
                 return "NFO {View " + CurrentView + "} {Camera " + Value(line, "Camera") + "}";
+            }
+            if (command == "WAYPOINT")
+            {
+                string robot = Value(line, "Robot");
+                float[] target = Pose.Parse(Value(line, "Location") ?? "0,0");
+                lock (_world.Waypoints) _world.Waypoints[robot] = target;
+                return "NFO {Waypoint " + robot + "}";
             }
             return "ERR {Reason unknown command " + command + "}";
         }

@@ -43,6 +43,9 @@ namespace UsarSim
         public readonly Dictionary<string, Pose> Bots = new Dictionary<string, Pose>();
         public readonly Dictionary<string, string> BotClasses = new Dictionary<string, string>();
 
+        /// <summary>Where a bot has been sent (WAYPOINT on the game-bot port), by name.</summary>
+        public readonly Dictionary<string, float[]> Waypoints = new Dictionary<string, float[]>();
+
         /// <summary>Lines that the bots report on the game-bot port.</summary>
         public event Action<string> Reported;
 

@@ -115,6 +115,7 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<PictureBoxControl.UserPictureBox>("pBoxMap").Image.Width) == 2002, "the zoomed map");
                 m.ClickMap(6f, -1f, MouseButtons.Left, 2);
                 Gui.WaitFor(() => Get(partner).xPos == 6f && Get(partner).yPos == -1f, "the waypoint");
+                Gui.WaitFor(() => m.World.Bot("AirRobot").DistanceTo(new Pose { X = 6f, Y = -1f, Z = m.World.Bot("AirRobot").Z }) < 0.1f, "the AirRobot at the waypoint");
 
                 Gui.OnUi(() => m.Gui.Control<TextBox>("txtVictInfo").Text = "conscious, trapped");
                 m.Click("btnVictimInfo");
