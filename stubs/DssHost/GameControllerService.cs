@@ -31,7 +31,6 @@ namespace DssHost
             {
                 GameControllerState state = new GameControllerState();
                 state.Controller.InstanceName = "Gamepad " + i;
-                state.Controller.ProductName = "Stand-in gamepad";
                 for (int b = 0; b < 10; b++) state.Buttons.Pressed.Add(false);
                 _controllers.Add(state);
             }

@@ -135,11 +135,6 @@ namespace Microsoft.Ccr.Core
             return true;
         }
 
-        public int ItemCount
-        {
-            get { lock (_receivers) return _items.Count; }
-        }
-
         public bool Test(out T item)
         {
             lock (_receivers)

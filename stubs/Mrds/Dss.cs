@@ -85,17 +85,15 @@ namespace Microsoft.Dss.Core
         {
             Port = port;
             Contract = contract;
-            Name = name;
         }
-        public IPort Port { get; private set; }
-        public string Contract { get; private set; }
-        public string Name { get; private set; }
+        internal readonly IPort Port;
+        internal readonly string Contract;
     }
 
     /// <summary>The operations ports of a service that answers more than one contract.</summary>
     public class DssCombinedOperationsPort
     {
-        public DssOperationsPortMetadata[] Contracts { get; private set; }
+        internal DssOperationsPortMetadata[] Contracts;
         protected void Initialize(DssOperationsPortMetadata[] contracts) { Contracts = contracts; }
     }
 }
@@ -315,12 +313,7 @@ namespace Microsoft.Dss.ServiceModel.Dssp
 
     public class SubscribeResponseType { }
 
-    public class PartnerType
-    {
-        public string Name { get; set; }
-        public string Contract { get; set; }
-        public string Service { get; set; }
-    }
+    public class PartnerType { }
 
     public class ServiceInfoType
     {
@@ -426,9 +419,6 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
         /// <summary>Fires when a service has been dropped.</summary>
         public static event Action<DsspServiceBase> Dropped;
 
-        /// <summary>Fires when a service has published itself in the directory.</summary>
-        public static event Action<DsspServiceBase> Inserted;
-
         public ServiceInfoType ServiceInfo { get { return _info; } }
 
         public bool IsDropped { get; private set; }
@@ -445,10 +435,8 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             foreach (T task in tasks) Arbiter.Activate(task);
         }
 
-        protected void DirectoryInsert()
-        {
-            if (Inserted != null) Inserted(this);
-        }
+        /// <summary>Publishes the service; the node's directory lists every service that it runs.</summary>
+        protected void DirectoryInsert() { }
 
         protected void SendNotification<T>(SubscriptionManagerPort submgr, T notification) where T : DsspOperation
         {

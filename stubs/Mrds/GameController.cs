@@ -17,7 +17,6 @@ namespace Microsoft.Robotics.Services.GameController.Proxy
     public class Controller
     {
         public string InstanceName { get; set; }
-        public string ProductName { get; set; }
         public bool Current { get; set; }
     }
 
@@ -27,8 +26,6 @@ namespace Microsoft.Robotics.Services.GameController.Proxy
         public int X { get; set; }
         public int Y { get; set; }
         public int Z { get; set; }
-        public int Rx { get; set; }
-        public int Ry { get; set; }
         public int Rz { get; set; }
     }
 

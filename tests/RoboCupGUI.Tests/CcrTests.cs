@@ -58,7 +58,9 @@ namespace RoboCupGUI.Tests
             Thread.Sleep(200);
             Assert.Equal(1, Volatile.Read(ref handled));
             Assert.True(interleave.Retired);
-            Assert.Equal(1, work.ItemCount);
+            int left;
+            Assert.True(work.Test(out left));
+            Assert.Equal(2, left);
         }
 
         [Fact]
