@@ -6,25 +6,20 @@
 //   WAYPOINT {Robot n} {Location x,y}               -> NFO {Waypoint n}  (the bot flies there)
 // and passes on the lines that the bots report (MISSTA) to every client.
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace UsarSim
 {
-    public class GameBotServer
+    public class GameBotServer : LineServer
     {
         private readonly World _world;
-        private readonly TcpListener _listener;
-        private readonly List<TcpClient> _clients = new List<TcpClient>();
+        private readonly int _port;
 
         public GameBotServer(World world, int port)
         {
             _world = world;
-            _listener = new TcpListener(IPAddress.Loopback, port);
+            _port = port;
             world.Reported += Broadcast;
         }
 
@@ -32,8 +27,8 @@ namespace UsarSim
         private void Broadcast(string line)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(line + "\r\n");
-            lock (_clients)
-                foreach (TcpClient client in _clients)
+            lock (Clients)
+                foreach (TcpClient client in Clients)
                 {
                     try { lock (client) client.GetStream().Write(bytes, 0, bytes.Length); }
                     catch (Exception) { }
@@ -44,61 +39,10 @@ namespace UsarSim
 
         public void Start()
         {
-            _listener.Start();
-            new Thread(Accept) { IsBackground = true }.Start();
+            Listen(_port, ServeLines);
         }
 
-        public void Stop()
-        {
-            _listener.Stop();
-            lock (_clients) foreach (TcpClient c in _clients) c.Close();
-        }
-
-        private void Accept()
-        {
-            try
-            {
-                while (true)
-                {
-                    TcpClient client = _listener.AcceptTcpClient();
-                    lock (_clients) _clients.Add(client);
-                    new Thread(delegate() { Serve(client); }) { IsBackground = true }.Start();
-                }
-            }
-            catch (Exception) { }
-        }
-
-        private void Serve(TcpClient client)
-        {
-            try
-            {
-                StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    byte[] reply = Encoding.ASCII.GetBytes(Answer(line) + "\r\n");
-                    lock (client) client.GetStream().Write(reply, 0, reply.Length);
-                }
-            }
-            catch (Exception) { }
-            finally
-            {
-                lock (_clients) _clients.Remove(client);
-                client.Close();
-            }
-        }
-
-        /// <summary>The value of "{Key value}" in a command line, or null.</summary>
-        public static string Value(string line, string key)
-        {
-            int start = line.IndexOf("{" + key + " ");
-            if (start < 0) return null;
-            start += key.Length + 2;
-            int end = line.IndexOf('}', start);
-            return end < 0 ? null : line.Substring(start, end - start).Trim();
-        }
-
-        public string Answer(string line)
+        public override string Answer(string line)
         {
             string command = line.Split(' ')[0].Trim();
             if (command == "GETSTARTPOSES")

@@ -8,20 +8,15 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 
 namespace UsarSim
 {
-    public class Wss
+    public class Wss : LineServer
     {
         private readonly World _world;
         private readonly int _port;
-        private readonly List<TcpListener> _listeners = new List<TcpListener>();
-        private readonly List<TcpClient> _clients = new List<TcpClient>();
         private Timer _clock;
         private int _ticks;
 
@@ -75,7 +70,7 @@ namespace UsarSim
 
         public void Start()
         {
-            Listen(_port, Control);
+            Listen(_port, ServeLines);
             foreach (Robot robot in Robots)
             {
                 Robot r = robot;
@@ -89,60 +84,22 @@ namespace UsarSim
             _clock = new Timer(Tick, null, 100, 100);
         }
 
-        public void Stop()
+        public override void Stop()
         {
             if (_clock != null) _clock.Dispose();
-            foreach (TcpListener listener in _listeners) listener.Stop();
-            lock (_clients) foreach (TcpClient client in _clients) client.Close();
+            base.Stop();
         }
 
-        private void Listen(int port, Action<TcpClient> serve)
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            _listeners.Add(listener);
-            new Thread(delegate()
-            {
-                try
-                {
-                    while (true)
-                    {
-                        TcpClient client = listener.AcceptTcpClient();
-                        lock (_clients) _clients.Add(client);
-                        new Thread(delegate() { serve(client); }) { IsBackground = true }.Start();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true }.Start();
-        }
-
-        private void Control(TcpClient client)
-        {
-            try
-            {
-                StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
-                StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    string reply = Answer(line);
-                    if (reply != null) writer.WriteLine(reply);
-                }
-            }
-            catch (Exception) { }
-            client.Close();
-        }
-
-        public string Answer(string line)
+        public override string Answer(string line)
         {
             string command = line.Split(' ')[0];
-            string name = GameBotServer.Value(line, "Robot");
+            string name = Value(line, "Robot");
             Robot robot = name == null ? null : Robot(name);
             AirRobot airRobot = name == null ? null : AirRobot(name);
             Pose pose = robot != null ? robot.Pose : airRobot != null ? airRobot.Pose : null;
             if (command == "INIT")
             {
-                lock (Registered) Registered[name ?? ""] = Convert.ToInt32(GameBotServer.Value(line, "Port") ?? "0");
+                lock (Registered) Registered[name ?? ""] = Convert.ToInt32(Value(line, "Port") ?? "0");
                 return "INITREPLY {Status OK}";
             }
             if (command == "DNS")
@@ -157,9 +114,9 @@ namespace UsarSim
 
         private void Tick(object state)
         {
-            if (!Monitor.TryEnter(_listeners)) return;
+            if (!Monitor.TryEnter(Robots)) return;
             try { Step(Interlocked.Increment(ref _ticks)); }
-            finally { Monitor.Exit(_listeners); }
+            finally { Monitor.Exit(Robots); }
         }
 
         private void Step(int tick)
