@@ -30,7 +30,11 @@ namespace DssHost
             ManualResetEvent finished = new ManualResetEvent(false);
             DsspServiceBase.Dropped += delegate(DsspServiceBase service)
             {
-                WinFormsServicePort.Invoke(delegate { if (Application.OpenForms.Count == 0) finished.Set(); });
+                WinFormsServicePort.Invoke(delegate
+                {
+                    foreach (Form form in Application.OpenForms) if (form.Visible) return; // a hidden form is no open window
+                    finished.Set();
+                });
             };
             Node node = new Node(port);
             node.Start(contracts);

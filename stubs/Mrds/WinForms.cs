@@ -75,7 +75,7 @@ namespace Microsoft.Ccr.Adapters.WinForms
                                 Application.Run();
                                 return;
                             }
-                            catch (Exception e) { Console.Error.WriteLine("WinForms: " + e); }
+                            catch (Exception e) when (!(e is ThreadAbortException)) { Console.Error.WriteLine("WinForms: " + e); }
                         }
                     });
                     ui.IsBackground = true;

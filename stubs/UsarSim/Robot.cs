@@ -66,11 +66,15 @@ namespace UsarSim
 
         public bool Linked { get { return _link != null; } }
 
+        /// <summary>Signal reports (RSS) sent since the GUI linked to the robot.</summary>
+        public int SignalReports { get; private set; }
+
         /// <summary>The GUI has opened this robot's WSS port: the robot tells its type, then reads commands.</summary>
         public void Attach(TcpClient client)
         {
             NetworkStream stream = client.GetStream();
             lock (_lock) _link = stream;
+            SignalReports = 0;
             Write(stream, Frame("RTP", new byte[] { (byte)Type[0] }));
             try
             {
@@ -223,6 +227,7 @@ namespace UsarSim
         /// <summary>Signal strengths to the comm station and to each other robot, then the battery.</summary>
         public byte[] SignalFrame()
         {
+            SignalReports++;
             MemoryStream body = new MemoryStream();
             BinaryWriter w = new BinaryWriter(body);
             w.Write(World.Signal(Pose, _wss.Station));

@@ -4,7 +4,8 @@
 //   GETSS {Robot name}          -> GETSSREPLY {Robot name} {Strength s}  (comm station to robot, dBm)
 // and one port per robot whose connection is the link to that robot (the RoboCup 2009 GUI's robots,
 // then the 2008 GUI's AirRobots). It also runs the robots: every tenth of a second they move; every
-// second each linked robot sends RSS and, while mapping, MAP; a robot asked for an image sends one.
+// second each linked robot sends RSS and, while mapping, MAP from its second RSS on (the GUI fills its
+// signal grid first); a robot asked for an image sends one.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -128,7 +129,7 @@ namespace UsarSim
                 if (tick % 10 == 0)
                 {
                     robot.SendToStation(robot.SignalFrame());
-                    if (robot.Mapping) robot.SendToStation(robot.MapFrame());
+                    if (robot.Mapping && robot.SignalReports > 1) robot.SendToStation(robot.MapFrame());
                 }
                 if (tick % 2 == 0 && robot.TakeImageRequest()) robot.SendToStation(robot.ImageFrame());
             }
