@@ -120,6 +120,15 @@ namespace RoboCupGUI.Tests
                 link.Send("REL", "GSI", 7, 4, "RTP", "M");
                 link.Send("REL", "GSI", 8, 4, "RTP", "P");
                 Assert.Equal("2 P2AT", Describe(link.Next<RTYPE_MSG>(link.Main)));
+
+                // Robot 2's relayed signal report and map, each followed at once by robot 1's own, all read before any message is taken
+                link.Send("REL", "GSI", 9, 15, "RSS", -50f, -60f, 700, "RSS", -40f, -45f, 900);
+                link.Send("REL", "GSI", 9, 39, "MAP", 0.0, 0.0, 0.5, 9f, 3f, 0, "MAP", 0.0, 0.0, 0.5, 18f, 5f, 0, "RTP", "P");
+                link.Next<RTYPE_MSG>(link.Main);
+                RSS_MSG relayedRss = link.Next<RSS_MSG>(link.Main), ownRss = link.Next<RSS_MSG>(link.Main);
+                MAP_UPDATE_MSG relayedMap = link.Next<MAP_UPDATE_MSG>(link.Main), ownMap = link.Next<MAP_UPDATE_MSG>(link.Main);
+                Assert.Equal(new object[] { 2, 700, 1, 900 }, new object[] { relayedRss.Body.RobotNumber, relayedRss.Body.BatteryLife, ownRss.Body.RobotNumber, ownRss.Body.BatteryLife });
+                Assert.Equal(new object[] { 2, 9f, 3f, 1, 18f, 5f }, new object[] { relayedMap.Body.robotNumber, relayedMap.Body.xPos, relayedMap.Body.yPos, ownMap.Body.robotNumber, ownMap.Body.xPos, ownMap.Body.yPos });
             }
         }
 

@@ -86,6 +86,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 						offset += stream.Read(buffer, offset, length - offset);
 					}
 
+					ImgMsg = new IMAGE_MSG();
 					ImgMsg.Body.ImgBuffer = buffer;
 					ImgMsg.Body.Valid = true;
 					_mainPort.Post(ImgMsg);
@@ -131,6 +132,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 					battery[2] = (byte)stream.ReadByte();
 					battery[3] = (byte)stream.ReadByte();
 
+					rssMsg = new RSS_MSG();
 					rssMsg.Body.RobotNumber = source;
 					rssMsg.Body.SignalStrength = signalStrength;
 					rssMsg.Body.BatteryLife = BitConverter.ToInt32(battery, 0);
@@ -145,6 +147,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 					byte[] doubles = new byte[8];
 					List<MOASTMapInfo> mapInfo = new List<MOASTMapInfo>();
 
+					mapMsg = new MAP_UPDATE_MSG();
 					mapMsg.Body.robotNumber = source;
 					//read xLow
 					for (int c = 0; c < 8; c++) doubles[c] = (byte)stream.ReadByte();
