@@ -70,6 +70,13 @@ namespace RoboCupGUI.Tests
 
                 Gui.OnUi(() => m.Gui.Control<DataGridView>("mapGrid").Rows[1].Cells[0].Value = false);
                 WaitForColour(m, two.Pose.X + 1.5f, two.Pose.Y, Color.FromArgb(0, 0, 255), "Robot2's map to go");
+                Gui.OnUi(() =>
+                {
+                    m.Gui.Control<DataGridView>("mapGrid").Rows[0].Cells[0].Value = false;
+                    Gui.Call(m.Gui.Form, "mapShowTimer_Tick", null, EventArgs.Empty);   // no map checked, as when an AirRobot maps first
+                    m.Gui.Control<DataGridView>("mapGrid").Rows[1].Cells[0].Value = true;
+                });
+                WaitForColour(m, two.Pose.X + 1.5f, two.Pose.Y, Color.FromArgb(0, 255, 0), "Robot2's map back");
 
                 DataTable signals = m.Gui.Control<DataTable>("ssTable");
                 Gui.WaitFor(() => Gui.OnUi(() => signals.Rows[0]["R2"] is float && signals.Rows[1]["R2"] is float && signals.Rows[2]["R1"] is float), "every signal");

@@ -889,6 +889,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     canvas.DrawImage(RobotMap[refrobot - 1].BitmapMap, new Rectangle(Location_X, Location_Y, Size_X, Size_Y), Location_X, Location_Y, Size_X, Size_Y, GraphicsUnit.Pixel);
                 }
             }
+            if (canvas == null) return;   // no checked robot's map to show (yet)
 
             // Draw Victims as Red
             blueBrush.Color = Color.FromArgb(255, 0, 0);
