@@ -833,6 +833,8 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             if (btnConnect.Text.CompareTo("Connect") == 0)
             {
                 /* Initial Writers */
+                if (fVictims == null)   // once: a connection again after a disconnect goes on writing the same files
+                {
                 fVictims = new StreamWriter(@"RoboCup/Victim_Locations.txt");
                 fPath = new StreamWriter(@"RoboCup/AirRobotPath.txt");
                 fGroundPath = new StreamWriter(@"RoboCup/GroundRobotPath.txt");
@@ -841,6 +843,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 fVictimInfo = new StreamWriter(@"RoboCup/Victim_Information.txt");
                 fMIF = new StreamWriter(@"RoboCup/Grouping.mif");
                 fMID = new StreamWriter(@"RoboCup/Grouping.mid");
+                }
 
                 _mainPort.Post(new CONNECT_CMD(txtMachine.Text, Convert.ToInt32(txtGBPort.Text),
                     Convert.ToInt32(txtISPort.Text), Convert.ToInt32(txtWSSPort.Text)));

@@ -69,6 +69,13 @@ namespace RoboCupGUI.Tests
                     Gui.WaitFor(() => Gui.OnUi(() => gui.Control<Button>("btnConnect").Text) == "Connect", "DISCONNECTED_MSG");
                     Assert.True(Gui.OnUi(() => gui.Control<TextBox>("txtMachine").Enabled));
                     Assert.Equal(0, Gui.OnUi(() => gui.Control<ComboBox>("cBoxStartPosesStation").Items.Count));
+
+                    // USARSim back: connect again, then leave before the robots are linked
+                    usarsim = new GameBotServer(world, 3000);
+                    usarsim.Start();
+                    Connect(gui);
+                    Gui.OnUi(() => gui.Control<Button>("btnConnect").PerformClick());
+                    Assert.Equal(new object[] { "Exit", true }, Gui.OnUi(() => new object[] { gui.Control<Button>("btnConnect").Text, gui.Control<Button>("btnConnect").Enabled }));
                 }
             }
             finally { usarsim.Stop(); }

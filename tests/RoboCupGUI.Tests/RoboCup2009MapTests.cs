@@ -92,8 +92,10 @@ namespace RoboCupGUI.Tests
         [Fact]
         public void G9_RightClickRecordsAVictimAndTheVictimFormWritesItsPictureAndAttributes()
         {
-            using (Mission m = new Mission())
+            using (Mission m = new Mission(false))
             {
+                File.WriteAllText(Path.Combine(m.Gui.Directory, "RoboCup", "Victims.mid"), "Victim1,\"Male\",\"Alive\",\"Conscious\",\"Sitting\",\"Easy\",\"High\",\"\"\n");   // an earlier run's
+                m.Click("btnWssConnect");
                 m.WaitForMap();
                 MarkVictim(m, 3f, 1f);
                 string locations = Read(m, "Victim_Locations.txt");

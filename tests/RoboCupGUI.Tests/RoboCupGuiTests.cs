@@ -47,6 +47,9 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => m.Text("btnConnect") == "Connect", "DISCONNECTED_MSG");
                 Assert.Equal(0, Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxStartPoses").Items.Count));
                 Assert.True(Gui.OnUi(() => m.Gui.Control<TextBox>("txtMachine").Enabled));
+
+                m.Click("btnConnect");
+                Gui.WaitFor(() => m.Text("btnConnect") == "Disconnect", "the start poses of a second connection");
             }
         }
 

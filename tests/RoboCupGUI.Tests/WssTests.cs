@@ -107,6 +107,12 @@ namespace RoboCupGUI.Tests
                 link.Send("XYZ");
                 Assert.True(link.Reader.Join(5000));
             }
+
+            // the robot's link closes in the middle of an image: the reader ends
+            Link cut = new Link();
+            cut.Send("IMG", 10, new byte[] { 0xFF, 0xD8, 0xFF });
+            cut.Dispose();
+            Assert.False(cut.Reader.IsAlive);
         }
 
         [Fact]
@@ -156,6 +162,13 @@ namespace RoboCupGUI.Tests
                 wss.WriteLine(2, Encoding.ASCII.GetBytes("MON"));
                 Gui.WaitFor(() => one.Relayed == 2, "the second MON, with the next serial number");
 
+                // the station closes while a signal strength is awaited: the fail signal, no hang
+                usarsim.Stop();
+                float strength = 0;
+                Thread ask = new Thread(() => strength = wss.GetSignalStrength("Robot1")) { IsBackground = true };
+                ask.Start();
+                Assert.True(ask.Join(5000), "GETSS after the station closed");
+                Assert.Equal(102f, strength);
             }
             finally
             {

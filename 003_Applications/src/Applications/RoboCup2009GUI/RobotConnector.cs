@@ -83,7 +83,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 					int offset = 0;
 					while (offset < length)
 					{
-						offset += stream.Read(buffer, offset, length - offset);
+						int read = stream.Read(buffer, offset, length - offset);
+						if (read == 0) return;	//the link closed
+						offset += read;
 					}
 
 					ImgMsg = new IMAGE_MSG();
@@ -302,7 +304,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 							int offset = 3; for (int c = 0; c < 3; c++) relayMsg[3 + RobotNames.Count + 1 + 4 + 4 + c] = (byte)relayFrom[c];
 							while (offset < size)
 							{
-								offset += stream.Read(relayMsg, offset + 3 + RobotNames.Count + 1 + 4 + 4, size - offset);
+								int read = stream.Read(relayMsg, offset + 3 + RobotNames.Count + 1 + 4 + 4, size - offset);
+								if (read == 0) return;	//the link closed
+								offset += read;
 							}
 
 							float signal = 0;

@@ -103,6 +103,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 		{
 			for (int c = 0; c < RobotInfo.Count; c++)
 			{
+				if (RobotInfo[c].wssReadThread == null) return;	//WSS Connect has not linked the robots
 				RobotInfo[c].wssReadThread.Abort();
 				RobotInfo[c].wssStream.Close();
 				RobotInfo[c].wssClient.Close();
@@ -124,7 +125,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 				for (int c = 0; !done; c++)
 				{
 					current = (char)tempStream.ReadByte();
-					if (current == '\r')
+					if (current == '\uffff')	//the station closed the connection
+						done = true;
+					else if (current == '\r')
 					{
 						tempStream.ReadByte();
 						done = true;

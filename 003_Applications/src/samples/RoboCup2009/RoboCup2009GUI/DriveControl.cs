@@ -554,7 +554,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 lock (jpegImageBufferLock)
                 {
                 Stream strmImage = new MemoryStream(ImgBuffer, 0, ImgBuffer.Length);
-                jpegImage = new Bitmap(strmImage);
+                using (Image frame = Image.FromStream(strmImage)) jpegImage = new Bitmap(frame);   // a copy: the stream is disposed below
                 pBoxWebcam.Image = jpegImage;
 
                 // if the form is visible to add victims, then add the camera feed to whatever window is open
@@ -1499,6 +1499,8 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
                 
                 // creating the stream that will save all the data
+                if (fVictims == null)   // once: a connection again after a lost link goes on writing the same files
+                {
                 fVictims = new StreamWriter("RoboCup/Victim_Locations.txt");
                 fIniPose = new StreamWriter("RoboCup/INIPOSE.txt");
 
@@ -1514,6 +1516,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     StreamWriter s = new StreamWriter("RoboCup/" + RobotInfo[i].Name + "Path.txt");
                     fPath.Insert(i, s);
                     numPoints.Insert(i, 0);
+                }
                 }
             }
             else if (btnConnect.Text.CompareTo("Disconnect") == 0)

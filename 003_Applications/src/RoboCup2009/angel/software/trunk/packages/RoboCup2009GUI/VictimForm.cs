@@ -337,6 +337,8 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             mapResolution = mResolution;
 
             fMIFVictim = new StreamWriter("RoboCup/Victims.mif");
+            fMIDVictim = new StreamWriter("RoboCup/Victims.mid");   // a new MID with the new MIF; Done appends to it
+            fMIDVictim.Close();
 
             cBoxAccessibility.SelectedIndex = 0;
             cBoxCondition.SelectedIndex = 0;
@@ -484,7 +486,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             {
                 if (btnPicture.Enabled)
                 {
-                    jpegImage = new Bitmap(imageStream);
+                    using (Image frame = Image.FromStream(imageStream)) jpegImage = new Bitmap(frame);   // a copy: the caller disposes the stream
                     pBoxWebcam.Image = jpegImage;
                 }
             }
