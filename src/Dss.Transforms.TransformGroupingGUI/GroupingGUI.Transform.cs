@@ -7,8 +7,8 @@ namespace Dss.Transforms.TransformGroupingGUI
 
     public class Transforms : TransformBase
     {
-        private static GroupingGUIState _cachedInstance0 = new GroupingGUIState();
-        private static Source.GroupingGUIState _cachedInstance = new Source.GroupingGUIState();
+        private static GroupingGUIState _cachedProxyGroupingGUIState = new GroupingGUIState();
+        private static Source.GroupingGUIState _cachedGroupingGUIState = new Source.GroupingGUIState();
 
         static Transforms()
         {
@@ -33,12 +33,12 @@ namespace Dss.Transforms.TransformGroupingGUI
 
         public static object Microsoft_Robotics_Services_GroupingGUI_Proxy_GroupingGUIState_TO_Microsoft_Robotics_Services_GroupingGUI_GroupingGUIState(object transformFrom)
         {
-            return _cachedInstance;
+            return _cachedGroupingGUIState;
         }
 
         public static object Microsoft_Robotics_Services_GroupingGUI_GroupingGUIState_TO_Microsoft_Robotics_Services_GroupingGUI_Proxy_GroupingGUIState(object transformFrom)
         {
-            return _cachedInstance0;
+            return _cachedProxyGroupingGUIState;
         }
 
         public static object Microsoft_Robotics_Services_GroupingGUI_Proxy_Point_TO_Microsoft_Robotics_Services_GroupingGUI_Point(object transformFrom)
