@@ -160,7 +160,6 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             string line; 
             float xPos, yPos;            
             int row, col;            
-            SolidBrush b = new SolidBrush(Color.AliceBlue);
 
             // calculate corners
             float circleXLow = (float)(-499.0 * mapResolution) + mapYPosInitial;
@@ -257,14 +256,13 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
                 float pathLength = 0;
                 bool first = false;
-                float oeX = 0, oeY = 0;
+                float oldX = 0, oldY = 0;
 
                 System.Console.WriteLine("Now Generating " + RobotInfo[i].Name + " path...");
                
                 // now write the values
                 StreamReader sr = new StreamReader("RoboCup/" + RobotInfo[i].Name + "Path.txt");
 
-                b.Color = RobotInfo[i].Color;
 
                 while (!sr.EndOfStream)
                 {
@@ -292,11 +290,11 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     }
                     else
                     {
-                        pathLength += (float)Math.Sqrt(Math.Pow((xPos - oeX), 2) + Math.Pow((yPos - oeY), 2));
+                        pathLength += (float)Math.Sqrt(Math.Pow((xPos - oldX), 2) + Math.Pow((yPos - oldY), 2));
                     }
 
-                    oeX = xPos;
-                    oeY = yPos;
+                    oldX = xPos;
+                    oldY = yPos;
                 }
 
                 int colNum = RobotInfo[i].Color.R * 65536 + RobotInfo[i].Color.G * 256 + RobotInfo[i].Color.B;
@@ -365,13 +363,13 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     System.Console.Write("#" + i);
 
                     Bitmap vMap = new Bitmap(1001, 1001);
-                    Graphics vTiff = Graphics.FromImage(vMap);
-                    vTiff.Clear(Color.Transparent);
+                    Graphics vCanvas = Graphics.FromImage(vMap);
+                    vCanvas.Clear(Color.Transparent);
 
                     Image imP = Image.FromFile("RoboCup/Victim" + i + ".jpeg");
                     imP.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-                    vTiff.Clear(Color.Transparent);
+                    vCanvas.Clear(Color.Transparent);
 
                     line = line.Remove(0, line.IndexOf(", ") + 2);
 
@@ -384,7 +382,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     row = (int)Math.Round((xPos - mapXPosInitial) / mapResolution) + 500;
                     col = (int)Math.Round((yPos - mapYPosInitial) / mapResolution) + 500;
 
-                    vTiff.DrawImage(imP, row - 60, col, 60, 80);
+                    vCanvas.DrawImage(imP, row - 60, col, 60, 80);
 
 
                     Image pic = new System.Drawing.Bitmap(vMap, vMap.Width, vMap.Height);    // copy the canvas into an image
@@ -407,7 +405,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     tfw.Close();
 
                     vMap = null;
-                    vTiff = null;
+                    vCanvas = null;
                     imP = null;
                 }
             }
@@ -853,7 +851,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             int k;
             bool first = true;
 
-            SolidBrush blueBrush = new SolidBrush(Color.FromArgb(0, 0, 0));	// background of map canvas
+            SolidBrush brush = new SolidBrush(Color.FromArgb(0, 0, 0));	// background of map canvas
 
             Image picMap = null;				// the map picture
             Graphics canvas = null;			// the canvas we display the map in
@@ -892,11 +890,11 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             if (canvas == null) return;   // no checked robot's map to show (yet)
 
             // Draw Victims as Red
-            blueBrush.Color = Color.FromArgb(255, 0, 0);
+            brush.Color = Color.FromArgb(255, 0, 0);
             for (k = 0; k < Victims.Count; k++)
             {
                 // Draw Victims Found
-                canvas.FillRectangle(blueBrush, Victims[k].Row - 1, Victims[k].Col - 1, 3, 3);
+                canvas.FillRectangle(brush, Victims[k].Row - 1, Victims[k].Col - 1, 3, 3);
             }
 
             bool bNewCoverage = false;
@@ -936,11 +934,11 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 int point_X = (int)Math.Round((startPoses[chkListPositions.CheckedIndices[k]].xPos - mapXPosInitial) / mapResolution) + 500;
                 int point_Y = (int)Math.Round((startPoses[chkListPositions.CheckedIndices[k]].yPos - mapYPosInitial) / mapResolution) + 500;
 
-                blueBrush.Color = Color.Red;
+                brush.Color = Color.Red;
 
                 System.Drawing.Point[] MyPoints = { new System.Drawing.Point(point_X, point_Y - 5), new System.Drawing.Point(point_X + 5, point_Y), new System.Drawing.Point(point_X, point_Y + 5), new System.Drawing.Point(point_X - 5, point_Y) };
                 
-                canvas.FillPolygon(blueBrush, MyPoints);
+                canvas.FillPolygon(brush, MyPoints);
             }
 
             // Draw Robot Positions
@@ -951,9 +949,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     int point_X = (int)Math.Round((RobotMap[k].xPos - mapXPosInitial) / mapResolution) + 500;
                     int point_Y = (int)Math.Round((RobotMap[k].yPos - mapYPosInitial) / mapResolution) + 500;
 
-                    blueBrush.Color = RobotInfo[k].Color;
+                    brush.Color = RobotInfo[k].Color;
 
-                    canvas.FillRectangle(blueBrush, point_X - 2, point_Y - 2, 5, 5);
+                    canvas.FillRectangle(brush, point_X - 2, point_Y - 2, 5, 5);
                 }
             }
 
@@ -1097,19 +1095,19 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     }
                     else if ((float)ssGrid.Rows[row].Cells[col + 1].Value < WSSCutOff * 0.95) // less than 75% BAD!
                     {
-                        blueBrush.Color = Color.Red;
+                        brush.Color = Color.Red;
                     }
                     else if ((float)ssGrid.Rows[row].Cells[col + 1].Value < WSSCutOff * 0.85) // less than 85% Fair
                     {
-                        blueBrush.Color = Color.Orange;
+                        brush.Color = Color.Orange;
                     }
                     else if ((float)ssGrid.Rows[row].Cells[col + 1].Value < WSSCutOff * 0.75) // less than 95% Good
                     {
-                        blueBrush.Color = Color.Yellow;
+                        brush.Color = Color.Yellow;
                     }
                     else    // greater than 95% Excellent
                     {
-                        blueBrush.Color = Color.White;
+                        brush.Color = Color.White;
                     }
 
                     // set up the variables for drawing the line.
@@ -1134,7 +1132,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     {
                         if (!excluded)
                         {
-                            canvas.DrawLine(new Pen(blueBrush, 3), startPOINTx, startPOINTy, endPOINTx, endPOINTy);
+                            canvas.DrawLine(new Pen(brush, 3), startPOINTx, startPOINTy, endPOINTx, endPOINTy);
                         }
                     }
 
@@ -1148,7 +1146,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                                 distCovered = (float)Math.Sqrt(Math.Pow(commStationX - RobotMap[col - 1].xPos, 2) + Math.Pow(commStationY - RobotMap[col - 1].yPos, 2));
                                 fMeshNetwork.WriteLine("LINE " + commStationY + " " + commStationX + " " + RobotMap[col - 1].yPos + " " + RobotMap[col - 1].xPos);
                                 fMeshNetwork.Flush();
-                                fMeshNetwork.WriteLine("PEN 2 65 " + Convert.ToString(blueBrush.Color.R * 65536 + blueBrush.Color.G * 256 + blueBrush.Color.B)); // line width, non-antialiased, color
+                                fMeshNetwork.WriteLine("PEN 2 65 " + Convert.ToString(brush.Color.R * 65536 + brush.Color.G * 256 + brush.Color.B)); // line width, non-antialiased, color
                                 fMeshNetwork.Flush();
 
                                 fMeshNetworkMID.WriteLine("\"Communication<->" + RobotInfo[col - 1].Name + "\",\"" + Convert.ToString(ssGrid.Rows[row].Cells[col + 1].Value) + "\",\"" + distCovered + " meters\"");
@@ -1159,7 +1157,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                                 distCovered = (float)Math.Sqrt(Math.Pow(RobotMap[row - 1].xPos - RobotMap[col - 1].xPos, 2) + Math.Pow(RobotMap[row - 1].yPos - RobotMap[col - 1].yPos, 2));
                                 fMeshNetwork.WriteLine("LINE " + RobotMap[row - 1].yPos + " " + RobotMap[row - 1].xPos + " " + RobotMap[col - 1].yPos + " " + RobotMap[col - 1].xPos);
                                 fMeshNetwork.Flush();
-                                fMeshNetwork.WriteLine("PEN 2 65 " + Convert.ToString(blueBrush.Color.R * 65536 + blueBrush.Color.G * 256 + blueBrush.Color.B)); // line width, non-antialiased, color
+                                fMeshNetwork.WriteLine("PEN 2 65 " + Convert.ToString(brush.Color.R * 65536 + brush.Color.G * 256 + brush.Color.B)); // line width, non-antialiased, color
                                 fMeshNetwork.Flush();
 
                                 fMeshNetworkMID.WriteLine("\"" + RobotInfo[row - 1].Name + "<->" + RobotInfo[col - 1].Name + "\",\"" + Convert.ToString(ssGrid.Rows[row].Cells[col + 1].Value) + "\",\"" + distCovered + " meters\"");
@@ -1180,7 +1178,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 }
             }
 
-            blueBrush = null;
+            brush = null;
             picMap = null;
             canvas = null;
         }
@@ -1625,9 +1623,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         {
             _mainPort.Post(new INIT_CMD(ComStationName, txtLocStation.Text, txtRotStation.Text));
 
-            string poseX = txtLocStation.Text;
-            startPoseX = Convert.ToSingle(poseX.Substring(0, poseX.IndexOf(",")));
-            startPoseY = Convert.ToSingle(poseX.Substring(poseX.IndexOf(",") + 1, poseX.IndexOf(",", poseX.IndexOf(",") + 1) - poseX.IndexOf(",") - 1));
+            string location = txtLocStation.Text;
+            startPoseX = Convert.ToSingle(location.Substring(0, location.IndexOf(",")));
+            startPoseY = Convert.ToSingle(location.Substring(location.IndexOf(",") + 1, location.IndexOf(",", location.IndexOf(",") + 1) - location.IndexOf(",") - 1));
         }
         #endregion
 
@@ -1639,8 +1637,8 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             int x = (int)((pBoxMap.OffsetX + ((MouseEventArgs)e).X) / zoomFactor);
             int y = (int)((pBoxMap.OffsetY + ((MouseEventArgs)e).Y) / zoomFactor);
 
-            float xm = (float)((x - 500) * Convert.ToSingle(mapResolution) + mapXPosInitial);
-            float ym = (float)((y - 500) * Convert.ToSingle(mapResolution) + mapYPosInitial);
+            float xm = (x - 500) * Convert.ToSingle(mapResolution) + mapXPosInitial;
+            float ym = (y - 500) * Convert.ToSingle(mapResolution) + mapYPosInitial;
 
             if (btnStartGrouping.Enabled)   // Not Grouping
             {
@@ -1711,17 +1709,17 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         #region StartPose Changes (Station)
         private void cBoxStartPosesStation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string poseX;
-            string poseY;
+            string location;
+            string rotation;
             string select = cBoxStartPosesStation.Text;
             int selectInt = Convert.ToInt32(select.Substring(0, select.IndexOf(":", 0))) - 1;
             lock (startPoseLock)
             {
-                poseX = startPoses[selectInt].xPos + "," + startPoses[selectInt].yPos + "," + startPoses[selectInt].zPos;
-                poseY = startPoses[selectInt].xRot + "," + startPoses[selectInt].yRot + "," + startPoses[selectInt].zRot;
+                location = startPoses[selectInt].xPos + "," + startPoses[selectInt].yPos + "," + startPoses[selectInt].zPos;
+                rotation = startPoses[selectInt].xRot + "," + startPoses[selectInt].yRot + "," + startPoses[selectInt].zRot;
             }
-            txtLocStation.Text = poseX;
-            txtRotStation.Text = poseY;
+            txtLocStation.Text = location;
+            txtRotStation.Text = rotation;
         }
         #endregion
 
@@ -1815,15 +1813,15 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
 
                 if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Corridor") == 0)
-                    GroupFence();
+                    GroupCorridor();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Hazard") == 0)
-                    GroupWall();
+                    GroupHazard();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Office") == 0)
-                    GroupVehicle();
+                    GroupOffice();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Fire") == 0)
                     GroupFire();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Open Space") == 0)
-                    GroupBuilding();
+                    GroupOpenSpace();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Debris") == 0)
                     GroupDebris();
                 fMIFGrouping.WriteLine();
@@ -1838,7 +1836,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             btnStopGrouping.Enabled = false;
             btnStartGrouping.Enabled = true;
         }
-        public void GroupFence()
+        public void GroupCorridor()
         {
             Color c = Color.DarkCyan;
 
@@ -1852,7 +1850,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             fMIDGrouping.WriteLine(++GroupedObjects + ",\"Corridor\"");
             fMIDGrouping.Flush();
         }
-        public void GroupWall()
+        public void GroupHazard()
         {
             Color c = Color.LightBlue;
 
@@ -1866,7 +1864,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             fMIDGrouping.WriteLine(++GroupedObjects + ",\"Hazard\"");
             fMIDGrouping.Flush();
         }
-        public void GroupVehicle()
+        public void GroupOffice()
         {
             Color c = Color.Green;
 
@@ -1894,7 +1892,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             fMIDGrouping.WriteLine(++GroupedObjects + ",\"Fire\"");
             fMIDGrouping.Flush();
         }
-        public void GroupBuilding()
+        public void GroupOpenSpace()
         {
             Color c = Color.DarkBlue;
 

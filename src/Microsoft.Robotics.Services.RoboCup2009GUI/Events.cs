@@ -59,6 +59,5 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         {
         }
     }
-
+    #endregion
 }
-#endregion

@@ -137,7 +137,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
         private System.Windows.Forms.Form CreateForm()
         {
-            return (System.Windows.Forms.Form)new DriveControl(_eventsPort, _mainPort);
+            return new DriveControl(_eventsPort, _mainPort);
         }
         #endregion
 
@@ -302,7 +302,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
         /// <returns></returns>
         IEnumerator<ITask> SubscribeHandler(Subscribe subscribe)
         {
-            SubscribeRequestType request = subscribe.Body as SubscribeRequestType;
+            SubscribeRequestType request = subscribe.Body;
             Console.WriteLine("GUI: Subscribe request from: " + request.Subscriber);
             SubscribeHelper(_submgrPort, request, subscribe.ResponsePort);
             yield break;

@@ -301,7 +301,8 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 							intBytes = BitConverter.GetBytes(size);		//Size
 							Array.Copy(intBytes, 0, relayMsg, 3 + RobotNames.Count + 1 + 4, 4);
 
-							int offset = 3; for (int c = 0; c < 3; c++) relayMsg[3 + RobotNames.Count + 1 + 4 + 4 + c] = (byte)relayFrom[c];
+							int offset = 3;
+							for (int c = 0; c < 3; c++) relayMsg[3 + RobotNames.Count + 1 + 4 + 4 + c] = (byte)relayFrom[c];
 							while (offset < size)
 							{
 								int read = stream.Read(relayMsg, offset + 3 + RobotNames.Count + 1 + 4 + 4, size - offset);

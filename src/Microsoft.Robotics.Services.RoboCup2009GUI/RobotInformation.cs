@@ -17,9 +17,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 		string _ip;
 		bool _connectionDisabled = false;
 
-		TcpClient _wssClient = default(TcpClient);
-		NetworkStream _wssStream = default(NetworkStream);
-		Thread _wssReadThread = default(Thread);
+		TcpClient _wssClient;
+		NetworkStream _wssStream;
+		Thread _wssReadThread;
 		public object connectionDisabledLock = new object();
 	
 		

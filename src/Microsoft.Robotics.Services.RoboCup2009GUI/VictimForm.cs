@@ -353,10 +353,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             btnPicture.Enabled = true;
             btnDone.Enabled = false;
 
-            float xBisect = (float)(-499 * mapResolution) + mapYPosInitial;
-            float yBisect = (float)(-499 * mapResolution) + mapXPosInitial;
-            float xBisect2 = (float)(501 * mapResolution) + mapYPosInitial;
-            float yBisect2 = (float)(501 * mapResolution) + mapXPosInitial;
+            float circleXLow = (float)(-499 * mapResolution) + mapYPosInitial;
+            float circleYLow = (float)(-499 * mapResolution) + mapXPosInitial;
+            float circleXHigh = (float)(501 * mapResolution) + mapYPosInitial;
+            float circleYHigh = (float)(501 * mapResolution) + mapXPosInitial;
 
             fMIFVictim.WriteLine("Version 450");
             fMIFVictim.Flush();
@@ -364,7 +364,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             fMIFVictim.Flush();
             fMIFVictim.WriteLine("Delimiter \",\"");
             fMIFVictim.Flush();
-            fMIFVictim.WriteLine("CoordSys NonEarth Units \"m\" Bounds (" + xBisect + ", " + yBisect + ") (" + xBisect2 + ", " + yBisect2 + ")");
+            fMIFVictim.WriteLine("CoordSys NonEarth Units \"m\" Bounds (" + circleXLow + ", " + circleYLow + ") (" + circleXHigh + ", " + circleYHigh + ")");
             fMIFVictim.Flush();
             fMIFVictim.WriteLine("Columns 8");
             fMIFVictim.Flush();

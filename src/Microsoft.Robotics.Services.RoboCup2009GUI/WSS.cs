@@ -325,15 +325,15 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 			{
 				string output = msg.Substring(msg.IndexOf("{Strength ") + 10, msg.IndexOf("}", msg.IndexOf("{Strength ") + 10) - msg.IndexOf("{Strength ") - 10);
 				if (0 == output.CompareTo("NaN"))
-					return (float)100;
+					return 100;
 				if (0 == output.CompareTo("INF"))
-					return (float)101;
-				return (float)Convert.ToSingle(output);
+					return 101;
+				return Convert.ToSingle(output);
 			}
 			catch (Exception e)
 			{
 				//our fail signal
-				return (float)102;
+				return 102;
 			}
 		}
 

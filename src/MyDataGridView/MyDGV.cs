@@ -170,14 +170,13 @@ namespace MyDataGridView
                 {
                     if (DragDropRectangle != Rectangle.Empty && !DragDropRectangle.Contains(e.X, e.Y)) 
                     {
-                        DragDropEffects dropEffect;
                         if (DragDropType == 0) 
                         {
-                            dropEffect = DoDragDrop(Columns[DragDropSourceIndex], DragDropEffects.Move);
+                            DoDragDrop(Columns[DragDropSourceIndex], DragDropEffects.Move);
                         }
                         else if (DragDropType == 1) 
                         {
-                            dropEffect = DoDragDrop(Rows[DragDropSourceIndex], DragDropEffects.Move);
+                            DoDragDrop(Rows[DragDropSourceIndex], DragDropEffects.Move);
                         }
                     }
                 }
