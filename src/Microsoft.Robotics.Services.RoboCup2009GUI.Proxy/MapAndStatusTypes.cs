@@ -158,29 +158,29 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            MapUpdateMSGRequest host = (MapUpdateMSGRequest)target;
-            host._robotNumber = this._robotNumber;
-            host._xLow = this._xLow;
-            host._yLow = this._yLow;
-            host._resolution = this._resolution;
-            host._xPos = this._xPos;
-            host._yPos = this._yPos;
+            MapUpdateMSGRequest typedTarget = (MapUpdateMSGRequest)target;
+            typedTarget._robotNumber = this._robotNumber;
+            typedTarget._xLow = this._xLow;
+            typedTarget._yLow = this._yLow;
+            typedTarget._resolution = this._resolution;
+            typedTarget._xPos = this._xPos;
+            typedTarget._yPos = this._yPos;
             if ((this._mapInfo != null))
             {
-                int count_1 = this._mapInfo.Count;
-                List<MOASTMapInfo> vcopy_3 = new List<MOASTMapInfo>(count_1);
-                for (int i_2 = 0; (i_2 < count_1); i_2 = (i_2 + 1))
+                int count = this._mapInfo.Count;
+                List<MOASTMapInfo> newCopy__mapInfo = new List<MOASTMapInfo>(count);
+                for (int i = 0; (i < count); i = (i + 1))
                 {
-                    MOASTMapInfo vnewvar_4 = null;
-                    if ((this._mapInfo[i_2] != null))
+                    MOASTMapInfo newCopy_item = null;
+                    if ((this._mapInfo[i] != null))
                     {
-                        MOASTMapInfo vnewvar_5 = new MOASTMapInfo();
-                        ((IDssSerializable)(this._mapInfo[i_2])).CopyTo(((IDssSerializable)(vnewvar_5)));
-                        vnewvar_4 = vnewvar_5;
+                        MOASTMapInfo typed_newCopy_item = new MOASTMapInfo();
+                        ((IDssSerializable)(this._mapInfo[i])).CopyTo(((IDssSerializable)(typed_newCopy_item)));
+                        newCopy_item = typed_newCopy_item;
                     }
-                    vcopy_3.Add(vnewvar_4);
+                    newCopy__mapInfo.Add(newCopy_item);
                 }
-                host._mapInfo = vcopy_3;
+                typedTarget._mapInfo = newCopy__mapInfo;
             }
         }
 
@@ -213,17 +213,17 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
             {
                 writer.Write(((byte)(1)));
                 writer.Write(this._mapInfo.Count);
-                for (int i_6 = 0; (i_6 < this._mapInfo.Count); i_6 = (i_6 + 1))
+                for (int i = 0; (i < this._mapInfo.Count); i = (i + 1))
                 {
-                    MOASTMapInfo v_7 = this._mapInfo[i_6];
-                    if ((v_7 == null))
+                    MOASTMapInfo item = this._mapInfo[i];
+                    if ((item == null))
                     {
                         writer.Write(((byte)(0)));
                     }
                     else
                     {
                         writer.Write(((byte)(1)));
-                        ((IDssSerializable)(v_7)).Serialize(writer);
+                        ((IDssSerializable)(item)).Serialize(writer);
                     }
                 }
             }
@@ -241,16 +241,16 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
             this._resolution = reader.ReadDouble();
             this._xPos = reader.ReadSingle();
             this._yPos = reader.ReadSingle();
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
-                int count_8 = reader.ReadInt32();
-                this._mapInfo = new List<MOASTMapInfo>(count_8);
-                for (int i_9 = 0; (i_9 < count_8); i_9 = (i_9 + 1))
+                int count = reader.ReadInt32();
+                this._mapInfo = new List<MOASTMapInfo>(count);
+                for (int i = 0; (i < count); i = (i + 1))
                 {
                     this._mapInfo.Add(null);
-                    if ((((byte)(reader.ReadByte())) > 0))
+                    if ((reader.ReadByte() > 0))
                     {
-                        this._mapInfo[i_9] = ((MOASTMapInfo)(((IDssSerializable)(new MOASTMapInfo())).Deserialize(reader)));
+                        this._mapInfo[i] = ((MOASTMapInfo)(((IDssSerializable)(new MOASTMapInfo())).Deserialize(reader)));
                     }
                 }
             }
@@ -328,10 +328,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            MOASTMapInfo host = (MOASTMapInfo)target;
-            host._Prob = this._Prob;
-            host._xPos = this._xPos;
-            host._yPos = this._yPos;
+            MOASTMapInfo typedTarget = (MOASTMapInfo)target;
+            typedTarget._Prob = this._Prob;
+            typedTarget._xPos = this._xPos;
+            typedTarget._yPos = this._yPos;
         }
 
         ///<summary>
@@ -511,14 +511,14 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            RobotMapInfo host = (RobotMapInfo)target;
-            host._Initialized = this._Initialized;
-            host._xPos = this._xPos;
-            host._yPos = this._yPos;
-            host._MapRegionXlow = this._MapRegionXlow;
-            host._MapRegionYlow = this._MapRegionYlow;
-            host._MapRegionXhigh = this._MapRegionXhigh;
-            host._MapRegionYhigh = this._MapRegionYhigh;
+            RobotMapInfo typedTarget = (RobotMapInfo)target;
+            typedTarget._Initialized = this._Initialized;
+            typedTarget._xPos = this._xPos;
+            typedTarget._yPos = this._yPos;
+            typedTarget._MapRegionXlow = this._MapRegionXlow;
+            typedTarget._MapRegionYlow = this._MapRegionYlow;
+            typedTarget._MapRegionXhigh = this._MapRegionXhigh;
+            typedTarget._MapRegionYhigh = this._MapRegionYhigh;
         }
 
         ///<summary>
@@ -758,17 +758,17 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            GPS host = (GPS)target;
-            host._TimeStamp = this._TimeStamp;
-            host._Name = this._Name;
-            host._LatitudeDegrees = this._LatitudeDegrees;
-            host._LatitudeMinutes = this._LatitudeMinutes;
-            host._LatitudeCardinal = this._LatitudeCardinal;
-            host._LongitudeDegrees = this._LongitudeDegrees;
-            host._LongitudeMinutes = this._LongitudeMinutes;
-            host._LongitudeCardinal = this._LongitudeCardinal;
-            host._Fix = this._Fix;
-            host._Satellites = this._Satellites;
+            GPS typedTarget = (GPS)target;
+            typedTarget._TimeStamp = this._TimeStamp;
+            typedTarget._Name = this._Name;
+            typedTarget._LatitudeDegrees = this._LatitudeDegrees;
+            typedTarget._LatitudeMinutes = this._LatitudeMinutes;
+            typedTarget._LatitudeCardinal = this._LatitudeCardinal;
+            typedTarget._LongitudeDegrees = this._LongitudeDegrees;
+            typedTarget._LongitudeMinutes = this._LongitudeMinutes;
+            typedTarget._LongitudeCardinal = this._LongitudeCardinal;
+            typedTarget._Fix = this._Fix;
+            typedTarget._Satellites = this._Satellites;
         }
 
         ///<summary>
@@ -813,7 +813,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         public virtual Object Deserialize(System.IO.BinaryReader reader)
         {
             this._TimeStamp = reader.ReadSingle();
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
                 this._Name = reader.ReadString();
             }
@@ -991,15 +991,15 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            GroundTruth host = (GroundTruth)target;
-            host._TimeStamp = this._TimeStamp;
-            host._Name = this._Name;
-            host._xPos = this._xPos;
-            host._yPos = this._yPos;
-            host._zPos = this._zPos;
-            host._xRot = this._xRot;
-            host._yRot = this._yRot;
-            host._zRot = this._zRot;
+            GroundTruth typedTarget = (GroundTruth)target;
+            typedTarget._TimeStamp = this._TimeStamp;
+            typedTarget._Name = this._Name;
+            typedTarget._xPos = this._xPos;
+            typedTarget._yPos = this._yPos;
+            typedTarget._zPos = this._zPos;
+            typedTarget._xRot = this._xRot;
+            typedTarget._yRot = this._yRot;
+            typedTarget._zRot = this._zRot;
         }
 
         ///<summary>
@@ -1042,7 +1042,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         public virtual Object Deserialize(System.IO.BinaryReader reader)
         {
             this._TimeStamp = reader.ReadSingle();
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
                 this._Name = reader.ReadString();
             }
@@ -1254,17 +1254,17 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            LinkProperty host = (LinkProperty)target;
-            host._ID = this._ID;
-            host._Type = this._Type;
-            host._MaxSpeed = this._MaxSpeed;
-            host._MaxTorque = this._MaxTorque;
-            host._MinRange = this._MinRange;
-            host._MaxRange = this._MaxRange;
-            host._CurrVal = this._CurrVal;
-            host._CurrTorque = this._CurrTorque;
-            host._DesiredVal = this._DesiredVal;
-            host._DesiredOrder = this._DesiredOrder;
+            LinkProperty typedTarget = (LinkProperty)target;
+            typedTarget._ID = this._ID;
+            typedTarget._Type = this._Type;
+            typedTarget._MaxSpeed = this._MaxSpeed;
+            typedTarget._MaxTorque = this._MaxTorque;
+            typedTarget._MinRange = this._MinRange;
+            typedTarget._MaxRange = this._MaxRange;
+            typedTarget._CurrVal = this._CurrVal;
+            typedTarget._CurrTorque = this._CurrTorque;
+            typedTarget._DesiredVal = this._DesiredVal;
+            typedTarget._DesiredOrder = this._DesiredOrder;
         }
 
         ///<summary>
@@ -1309,7 +1309,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         public virtual Object Deserialize(System.IO.BinaryReader reader)
         {
             this._ID = reader.ReadInt32();
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
                 this._Type = reader.ReadString();
             }
@@ -1397,25 +1397,25 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            MisStatus host = (MisStatus)target;
-            host._Name = this._Name;
-            host._TimeStamp = this._TimeStamp;
+            MisStatus typedTarget = (MisStatus)target;
+            typedTarget._Name = this._Name;
+            typedTarget._TimeStamp = this._TimeStamp;
             if ((this._Link != null))
             {
-                int count_11 = this._Link.Count;
-                List<LinkProperty> vcopy_13 = new List<LinkProperty>(count_11);
-                for (int i_12 = 0; (i_12 < count_11); i_12 = (i_12 + 1))
+                int count = this._Link.Count;
+                List<LinkProperty> newCopy__Link = new List<LinkProperty>(count);
+                for (int i = 0; (i < count); i = (i + 1))
                 {
-                    LinkProperty vnewvar_14 = null;
-                    if ((this._Link[i_12] != null))
+                    LinkProperty newCopy_item = null;
+                    if ((this._Link[i] != null))
                     {
-                        LinkProperty vnewvar_15 = new LinkProperty();
-                        ((IDssSerializable)(this._Link[i_12])).CopyTo(((IDssSerializable)(vnewvar_15)));
-                        vnewvar_14 = vnewvar_15;
+                        LinkProperty typed_newCopy_item = new LinkProperty();
+                        ((IDssSerializable)(this._Link[i])).CopyTo(((IDssSerializable)(typed_newCopy_item)));
+                        newCopy_item = typed_newCopy_item;
                     }
-                    vcopy_13.Add(vnewvar_14);
+                    newCopy__Link.Add(newCopy_item);
                 }
-                host._Link = vcopy_13;
+                typedTarget._Link = newCopy__Link;
             }
         }
 
@@ -1452,17 +1452,17 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
             {
                 writer.Write(((byte)(1)));
                 writer.Write(this._Link.Count);
-                for (int i_16 = 0; (i_16 < this._Link.Count); i_16 = (i_16 + 1))
+                for (int i = 0; (i < this._Link.Count); i = (i + 1))
                 {
-                    LinkProperty v_17 = this._Link[i_16];
-                    if ((v_17 == null))
+                    LinkProperty item = this._Link[i];
+                    if ((item == null))
                     {
                         writer.Write(((byte)(0)));
                     }
                     else
                     {
                         writer.Write(((byte)(1)));
-                        ((IDssSerializable)(v_17)).Serialize(writer);
+                        ((IDssSerializable)(item)).Serialize(writer);
                     }
                 }
             }
@@ -1474,21 +1474,21 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual Object Deserialize(System.IO.BinaryReader reader)
         {
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
                 this._Name = reader.ReadString();
             }
             this._TimeStamp = reader.ReadSingle();
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
-                int count_18 = reader.ReadInt32();
-                this._Link = new List<LinkProperty>(count_18);
-                for (int i_19 = 0; (i_19 < count_18); i_19 = (i_19 + 1))
+                int count = reader.ReadInt32();
+                this._Link = new List<LinkProperty>(count);
+                for (int i = 0; (i < count); i = (i + 1))
                 {
                     this._Link.Add(null);
-                    if ((((byte)(reader.ReadByte())) > 0))
+                    if ((reader.ReadByte() > 0))
                     {
-                        this._Link[i_19] = ((LinkProperty)(((IDssSerializable)(new LinkProperty())).Deserialize(reader)));
+                        this._Link[i] = ((LinkProperty)(((IDssSerializable)(new LinkProperty())).Deserialize(reader)));
                     }
                 }
             }
@@ -1622,13 +1622,13 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual void CopyTo(IDssSerializable target)
         {
-            BotStatus host = (BotStatus)target;
-            host._Type = this._Type;
-            host._TimeStamp = this._TimeStamp;
-            host._LightOn = this._LightOn;
-            host._LightIntensity = this._LightIntensity;
-            host._Battery = this._Battery;
-            host._ViewNum = this._ViewNum;
+            BotStatus typedTarget = (BotStatus)target;
+            typedTarget._Type = this._Type;
+            typedTarget._TimeStamp = this._TimeStamp;
+            typedTarget._LightOn = this._LightOn;
+            typedTarget._LightIntensity = this._LightIntensity;
+            typedTarget._Battery = this._Battery;
+            typedTarget._ViewNum = this._ViewNum;
         }
 
         ///<summary>
@@ -1668,7 +1668,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI.Proxy
         ///</summary>
         public virtual Object Deserialize(System.IO.BinaryReader reader)
         {
-            if ((((byte)(reader.ReadByte())) > 0))
+            if ((reader.ReadByte() > 0))
             {
                 this._Type = reader.ReadString();
             }
