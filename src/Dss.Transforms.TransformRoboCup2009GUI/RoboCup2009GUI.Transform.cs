@@ -8,14 +8,14 @@ namespace Dss.Transforms.TransformRoboCup2009GUI
     public class Transforms : Microsoft.Dss.Core.Transforms.TransformBase
     {
 
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.DisconnectCMDRequest _cachedInstance0 = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.DisconnectCMDRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.DisconnectCMDRequest _cachedInstance = new Microsoft.Robotics.Services.RoboCup2009GUI.DisconnectCMDRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.GetPosesCMDRequest _cachedInstance2 = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.GetPosesCMDRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.GetPosesCMDRequest _cachedInstance1 = new Microsoft.Robotics.Services.RoboCup2009GUI.GetPosesCMDRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.ConnectedMSGRequest _cachedInstance4 = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.ConnectedMSGRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.ConnectedMSGRequest _cachedInstance3 = new Microsoft.Robotics.Services.RoboCup2009GUI.ConnectedMSGRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.InitializedMSGRequest _cachedInstance6 = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.InitializedMSGRequest();
-        private static Microsoft.Robotics.Services.RoboCup2009GUI.InitializedMSGRequest _cachedInstance5 = new Microsoft.Robotics.Services.RoboCup2009GUI.InitializedMSGRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.DisconnectCMDRequest _cachedProxyDisconnectCMDRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.DisconnectCMDRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.DisconnectCMDRequest _cachedDisconnectCMDRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.DisconnectCMDRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.GetPosesCMDRequest _cachedProxyGetPosesCMDRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.GetPosesCMDRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.GetPosesCMDRequest _cachedGetPosesCMDRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.GetPosesCMDRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.ConnectedMSGRequest _cachedProxyConnectedMSGRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.ConnectedMSGRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.ConnectedMSGRequest _cachedConnectedMSGRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.ConnectedMSGRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.InitializedMSGRequest _cachedProxyInitializedMSGRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.Proxy.InitializedMSGRequest();
+        private static Microsoft.Robotics.Services.RoboCup2009GUI.InitializedMSGRequest _cachedInitializedMSGRequest = new Microsoft.Robotics.Services.RoboCup2009GUI.InitializedMSGRequest();
 
         static Transforms()
         {
@@ -227,25 +227,25 @@ namespace Dss.Transforms.TransformRoboCup2009GUI
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_DisconnectCMDRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_DisconnectCMDRequest(object transformFrom)
         {
 
-            return _cachedInstance;
+            return _cachedDisconnectCMDRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_DisconnectCMDRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_DisconnectCMDRequest(object transformFrom)
         {
 
-            return _cachedInstance0;
+            return _cachedProxyDisconnectCMDRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_GetPosesCMDRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_GetPosesCMDRequest(object transformFrom)
         {
 
-            return _cachedInstance1;
+            return _cachedGetPosesCMDRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_GetPosesCMDRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_GetPosesCMDRequest(object transformFrom)
         {
 
-            return _cachedInstance2;
+            return _cachedProxyGetPosesCMDRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_InitCMDRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_InitCMDRequest(object transformFrom)
@@ -334,13 +334,13 @@ namespace Dss.Transforms.TransformRoboCup2009GUI
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_ConnectedMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_ConnectedMSGRequest(object transformFrom)
         {
 
-            return _cachedInstance3;
+            return _cachedConnectedMSGRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_ConnectedMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_ConnectedMSGRequest(object transformFrom)
         {
 
-            return _cachedInstance4;
+            return _cachedProxyConnectedMSGRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_StartPosesMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_StartPosesMSGRequest(object transformFrom)
@@ -438,13 +438,13 @@ namespace Dss.Transforms.TransformRoboCup2009GUI
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_InitializedMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_InitializedMSGRequest(object transformFrom)
         {
 
-            return _cachedInstance5;
+            return _cachedInitializedMSGRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_InitializedMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_InitializedMSGRequest(object transformFrom)
         {
 
-            return _cachedInstance6;
+            return _cachedProxyInitializedMSGRequest;
         }
 
         public static object Microsoft_Robotics_Services_RoboCup2009GUI_Proxy_ImageMSGRequest_TO_Microsoft_Robotics_Services_RoboCup2009GUI_ImageMSGRequest(object transformFrom)
