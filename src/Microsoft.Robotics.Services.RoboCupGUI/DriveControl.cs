@@ -638,7 +638,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             txtMachine.Text = USARSimIP;
             txtGBPort.Text = USARSimPort.ToString();
             txtISPort.Text = ImgSrvPort.ToString();
-            txtWSSPort.Text = wssPort.ToString(); ;
+            txtWSSPort.Text = wssPort.ToString();
 
             _eventsPort.Post(new OnLoad(this));
         }
@@ -1012,10 +1012,10 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                     fIniPose.Close();
 
                     // Search for Minimum X and Y
-                    float XMin = (float)(-499 * resolution) + YPosInitial;
-                    float YMin = (float)(-499 * resolution) + XPosInitial;
-                    float XMax = (float)(501 * resolution) + YPosInitial;
-                    float YMax = (float)(501 * resolution) + XPosInitial;
+                    float XMin = -499 * resolution + YPosInitial;
+                    float YMin = -499 * resolution + XPosInitial;
+                    float XMax = 501 * resolution + YPosInitial;
+                    float YMax = 501 * resolution + XPosInitial;
 
                     fMIF.WriteLine("Version 450");
                     fMIF.Flush();
