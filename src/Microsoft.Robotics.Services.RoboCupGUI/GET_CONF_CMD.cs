@@ -16,7 +16,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 			base(new GetConfCMDRequest(Type, Name))
 		{
 		}
-	};
+	}
 
 	[DataContract]
 	public class GetConfCMDRequest

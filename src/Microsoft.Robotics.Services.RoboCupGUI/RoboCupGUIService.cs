@@ -27,7 +27,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
     [DisplayName("RoboCup GUI")]
     [Description("Provides access to a simple Windows UI for interacting with sensor and actuator services.\n(Partner with the 'Game Controller' service.)")]
-    [Contract("http://schemas.microsoft.com/robotics/2008/01/robocupgui.html")]
+    [Contract(Contract.Identifier)]
     class RoboCupGUIService : DsspServiceBase
     {
         // Service State
@@ -368,8 +368,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
         {
             if (_driveControl != null)
             {
-                MethodInvoker action = null;
-                action = delegate()
+                MethodInvoker action = delegate()
                 {
                     _driveControl.UpdateJoystickButtons(replace.Body.Buttons);
                     _driveControl.UpdateJoystickAxes(replace.Body.Axes);
@@ -384,8 +383,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
         {
             if (_driveControl != null)
             {
-                MethodInvoker action = null;
-                action = delegate()
+                MethodInvoker action = delegate()
                 {
                     _driveControl.UpdateJoystickAxes(update.Body);
                 };
@@ -399,8 +397,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
         {
             if (_driveControl != null)
             {
-                MethodInvoker action = null;
-                action = delegate()
+                MethodInvoker action = delegate()
                 {
                     _driveControl.UpdateJoystickButtons(update.Body);
                 };
@@ -500,7 +497,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                         create.ResponsePort,
                         delegate(CreateResponse response)
                         {
-                            service = ((ServiceInfoType)response).Service;
+                            service = response.Service;
                         },
                         delegate(W3C.Soap.Fault fault)
                         {
