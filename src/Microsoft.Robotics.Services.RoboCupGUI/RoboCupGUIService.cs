@@ -156,7 +156,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             if (Connected)
             {
                 Connected = false;
-                _driveControl.ProcessDisconnect();
+                WinFormsServicePort.FormInvoke(delegate { _driveControl.ProcessDisconnect(); });
             }
         }
 
