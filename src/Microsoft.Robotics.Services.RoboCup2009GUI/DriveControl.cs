@@ -296,6 +296,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     oldX = xPos;
                     oldY = yPos;
                 }
+                sr.Close();
 
                 int colNum = RobotInfo[i].Color.R * 65536 + RobotInfo[i].Color.G * 256 + RobotInfo[i].Color.B;
 
@@ -358,7 +359,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 // Add it to the map
                 line = vlocfin.ReadLine();
 
-                if (line.CompareTo("END") != 0)
+                if (line.CompareTo("END") != 0 && File.Exists("RoboCup/Victim" + i + ".jpeg"))   // a victim marked but not pictured has no image
                 {
                     System.Console.Write("#" + i);
 
@@ -404,11 +405,13 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     tfw.Flush();
                     tfw.Close();
 
+                    imP.Dispose(); pic.Dispose(); vCanvas.Dispose(); vMap.Dispose();
                     vMap = null;
                     vCanvas = null;
                     imP = null;
                 }
             }
+            vlocfin.Close();
 
             System.Console.Write("\n");
 
@@ -552,8 +555,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 lock (jpegImageBufferLock)
                 {
                 Stream strmImage = new MemoryStream(ImgBuffer, 0, ImgBuffer.Length);
+                Image previous = jpegImage;
                 using (Image frame = Image.FromStream(strmImage)) jpegImage = new Bitmap(frame);   // a copy: the stream is disposed below
                 pBoxWebcam.Image = jpegImage;
+                if (previous != null) BeginInvoke(new MethodInvoker(previous.Dispose));   // once the window thread no longer paints it
 
                 // if the form is visible to add victims, then add the camera feed to whatever window is open
                 if (mapGotInitialPosition && vForm.Visible)
@@ -916,6 +921,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 pic.RotateFlip(RotateFlipType.Rotate270FlipNone);
 
                 pic.Save("RoboCup/Map" + mapNum + ".tif", System.Drawing.Imaging.ImageFormat.Tiff); // create the TIFF image
+                pic.Dispose();
 
                 // Write the tfw file (world file)
                 tfw.WriteLine(mapResolution);           // dx - resolution in the x direction, in meters/pixel
@@ -1132,7 +1138,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                     {
                         if (!excluded)
                         {
-                            canvas.DrawLine(new Pen(brush, 3), startPOINTx, startPOINTy, endPOINTx, endPOINTy);
+                            using (Pen pen = new Pen(brush, 3)) canvas.DrawLine(pen, startPOINTx, startPOINTy, endPOINTx, endPOINTy);
                         }
                     }
 
@@ -1168,16 +1174,26 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 }
             }
 
+            if (bNewCoverage)
+            {
+                fMeshNetwork.Close();
+                fMeshNetworkMID.Close();
+            }
+
             lock (saveMapLock)
             {
             // show the map now
+                Image previous = pBoxMap.Image;
                 pBoxMap.Image = picMap;
+                if (previous != null) previous.Dispose();
                 if (!pBoxMap.Enabled)
                 {
                     pBoxMap.Enabled = true;
                 }
             }
 
+            brush.Dispose();
+            canvas.Dispose();
             brush = null;
             picMap = null;
             canvas = null;
@@ -1481,7 +1497,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 g.DrawArc(Pens.Black, (w / 2) + xArc, 0, -2 * xArc, h, 90, 180);
             }
 
+            g.Dispose(); path.Dispose(); brush.Dispose();
+            Image previous = picJoystick.Image;
             picJoystick.Image = bmp;
+            if (previous != null) previous.Dispose();
         }
         #endregion
 
@@ -1745,7 +1764,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             StreamReader fvin;
             String TempStr = "";
 
-            if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Victim Path") == 0)
+            if (GroupingPoints.Count >= 2 && lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Victim Path") == 0)
             {
                 fMIFPathsToVictims.WriteLine("PLINE");
                 fMIFPathsToVictims.Flush();
@@ -1783,6 +1802,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 {
                     TempStr = fvin.ReadLine();
                 }
+                fvin.Close();
 
                 fMIDPathsToVictims.WriteLine(TempStr + ",\"" + DistanceTravelled + " meters\"");
                 fMIDPathsToVictims.Flush();
@@ -1812,7 +1832,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 }
 
 
-                if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Corridor") == 0)
+                if (GroupingPoints.Count < 2)
+                    System.Console.WriteLine("A group needs two points or more");
+                else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Corridor") == 0)
                     GroupCorridor();
                 else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Hazard") == 0)
                     GroupHazard();

@@ -127,7 +127,9 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
                 )
             ));
 
-            _clockPort.Subscribe(_clockNotify);
+            Activate(Arbiter.Choice(_clockPort.Subscribe(_clockNotify),
+                delegate(SubscribeResponseType response) { },
+                delegate(W3C.Soap.Fault fault) { LogError(fault); }));
 
             // publish the service to the local Node Directory
             DirectoryInsert();
@@ -228,8 +230,8 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             if (!Connected)
             {
                 SendNotification<CONNECT_CMD>(_submgrPort, connectCMD);
-                connectCMD.ResponsePort.Post(new dssp.DefaultUpdateResponseType());
             }
+            connectCMD.ResponsePort.Post(new dssp.DefaultUpdateResponseType());
             yield break;
         }
         
@@ -269,6 +271,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             {
                 _state = waypointCMD.Body.GPS;
             }
+            waypointCMD.ResponsePort.Post(new dssp.DefaultUpdateResponseType());
 
             yield break;
         }
@@ -369,11 +372,12 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
         private IEnumerator<ITask> JoystickReplaceHandler(Replace replace)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;   // the drop handler may clear the field before the window thread runs this
+            if (drive != null)
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(replace.Body.Buttons);
-                    _driveControl.UpdateJoystickAxes(replace.Body.Axes);
+                    drive.UpdateJoystickButtons(replace.Body.Buttons);
+                    drive.UpdateJoystickAxes(replace.Body.Axes);
                 });
 
             yield break;
@@ -381,10 +385,11 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
         private IEnumerator<ITask> JoystickUpdateAxesHandler(UpdateAxes update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickAxes(update.Body);
+                    drive.UpdateJoystickAxes(update.Body);
                 });
 
             yield break;
@@ -392,10 +397,11 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
         private IEnumerator<ITask> JoystickUpdateButtonsHandler(UpdateButtons update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(update.Body);
+                    drive.UpdateJoystickButtons(update.Body);
                 });
 
             yield break;

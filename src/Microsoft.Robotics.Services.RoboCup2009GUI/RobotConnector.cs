@@ -109,6 +109,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 					else
 						returnType = "-";
 
+					rTypeMsg = new RTYPE_MSG();
 					rTypeMsg.Body.RobotNumber = source;
 					rTypeMsg.Body.RobotType = returnType;
 					_mainPort.Post(rTypeMsg);
@@ -318,7 +319,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 							bool droppedRobot;
 							lock (wss.droppedRobotsLock)
 							{
-								droppedRobot = wss.DroppedRobots.Contains(RobotNumber);
+								droppedRobot = wss.DroppedRobots.Contains(giveSource);
 							}
 							if (signal > WSSCutOff * 0.95 && !droppedRobot)
 							{

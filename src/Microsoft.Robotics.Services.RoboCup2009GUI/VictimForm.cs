@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Imaging;
+using System.Globalization;
 
 namespace Microsoft.Robotics.Services.RoboCup2009GUI
 {
@@ -364,7 +365,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             fMIFVictim.Flush();
             fMIFVictim.WriteLine("Delimiter \",\"");
             fMIFVictim.Flush();
-            fMIFVictim.WriteLine("CoordSys NonEarth Units \"m\" Bounds (" + circleXLow + ", " + circleYLow + ") (" + circleXHigh + ", " + circleYHigh + ")");
+            fMIFVictim.WriteLine(String.Format(CultureInfo.InvariantCulture, "CoordSys NonEarth Units \"m\" Bounds ({0}, {1}) ({2}, {3})", circleXLow, circleYLow, circleXHigh, circleYHigh));
             fMIFVictim.Flush();
             fMIFVictim.WriteLine("Columns 8");
             fMIFVictim.Flush();
@@ -405,6 +406,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             {
                 pBoxWebcam.Image.Dispose();
                 pBoxWebcam.Image = null;
+                jpegImage = null;
 
                 cBoxAccessibility.SelectedIndex = 0;
                 cBoxCondition.SelectedIndex = 0;
@@ -423,7 +425,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
         private void btnDone_Click(object sender, EventArgs e)
         {
-            fMIFVictim.WriteLine("POINT " + victimY + " " + victimX);
+            fMIFVictim.WriteLine("POINT " + victimY.ToString(CultureInfo.InvariantCulture) + " " + victimX.ToString(CultureInfo.InvariantCulture));
             fMIFVictim.Flush();
             fMIFVictim.WriteLine("SYMBOL 46 16711680 20");
             fMIFVictim.Flush();
@@ -459,6 +461,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 
             lock (jpegImageLock)
             {
+                if (jpegImage == null) return;   // no camera image since the form was shown or reset
                 bmImage = new Bitmap(jpegImage);
                 graphicsImage = Graphics.FromImage(bmImage);
                 tmp = new Bitmap(bmImage);
@@ -486,8 +489,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
             {
                 if (btnPicture.Enabled)
                 {
+                    Image previous = jpegImage;
                     using (Image frame = Image.FromStream(imageStream)) jpegImage = new Bitmap(frame);   // a copy: the caller disposes the stream
                     pBoxWebcam.Image = jpegImage;
+                    if (previous != null) BeginInvoke(new MethodInvoker(previous.Dispose));   // once the window thread no longer paints it
                 }
             }
         }

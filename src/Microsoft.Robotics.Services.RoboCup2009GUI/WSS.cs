@@ -63,7 +63,10 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 				RobotInfo[c].ConnectionDisabled = false;
 
 				if ((RobotInfo[c].Port = GetRobotPort(RobotInfo[c].Name)) == -1)
+				{
 					System.Console.WriteLine("Error Getting Robot WSS Port");
+					continue;	//the WSS does not know this robot: it is not linked
+				}
 
 
 				float ss = 0;
@@ -103,12 +106,13 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 		{
 			for (int c = 0; c < RobotInfo.Count; c++)
 			{
-				if (RobotInfo[c].wssReadThread == null) return;	//WSS Connect has not linked the robots
+				if (RobotInfo[c].wssReadThread == null) continue;	//WSS Connect has not linked this robot
 				RobotInfo[c].wssReadThread.Abort();
 				RobotInfo[c].wssStream.Close();
 				RobotInfo[c].wssClient.Close();
 			}
 
+			if (wssClient == null) return;	//WSS Connect has not linked the station
 			wssStream.Close();
 			wssClient.Close();
 		}
@@ -156,6 +160,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 				}
 				catch (Exception e)
 				{
+					System.Console.WriteLine("GUI: WSS write failed: " + e.Message);
 				}
 			}
 			else	
@@ -198,6 +203,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 					}
 					catch (Exception e)
 					{
+						System.Console.WriteLine("GUI: WSS write failed: " + e.Message);
 					}
 				}
 				else
@@ -264,6 +270,7 @@ namespace Microsoft.Robotics.Services.RoboCup2009GUI
 						}
 						catch (Exception e)
 						{
+							System.Console.WriteLine("GUI: WSS write failed: " + e.Message);
 						}
 					}
 					relayBuffer = null;

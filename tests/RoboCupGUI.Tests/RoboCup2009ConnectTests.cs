@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using DssHost;
+using Microsoft.Robotics.Services.RoboCup2009GUI;
 using Microsoft.Dss.ServiceModel.Dssp;
 using UsarSim;
 using Xunit;
@@ -101,7 +102,12 @@ namespace RoboCupGUI.Tests
                         Assert.Equal(0f, ((proxy.RoboCup2009GUIState)Gui.Answer(Get(partner))).xPos);
 
                         Connect(gui);
-                        partner.Post(new proxy.WAYPOINT_CMD(new proxy.WaypointCMDRequest { GPS = waypoint }));
+                        CONNECT_CMD connect = new CONNECT_CMD();   // a Connect while connected is answered too
+                        Gui.Field<RoboCup2009GUIOperations>(gui.Service<RoboCup2009GUIService>(), "_mainPort").Post(connect);
+                        Assert.IsType<DefaultUpdateResponseType>(Gui.Answer(connect.ResponsePort));
+                        proxy.WAYPOINT_CMD waypointCMD = new proxy.WAYPOINT_CMD(new proxy.WaypointCMDRequest { GPS = waypoint });
+                        partner.Post(waypointCMD);
+                        Assert.IsType<DefaultUpdateResponseType>(Gui.Answer(waypointCMD.ResponsePort));
                         Gui.WaitFor(() => ((proxy.RoboCup2009GUIState)Gui.Answer(Get(partner))).xPos == 3.25f, "the waypoint in the state");
                         string page = new WebClient().DownloadString("http://127.0.0.1:50080/robocup2009gui");
                         Assert.Contains("<xPos>3.25</xPos>", page);

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Robotics.Services.RoboCup2009GUI;
 using UsarSim;
@@ -37,17 +39,23 @@ namespace RoboCupGUI.Tests
         }
 
         /// <summary>Marks a victim with a right click, takes its picture and fills the victim form.</summary>
-        private static void MarkVictim(Mission m, float x, float y)
+        private static void MarkVictim(Mission m, float x, float y, string culture = null)
         {
             m.ClickMap(x, y, MouseButtons.Right);
             VictimForm victim = Gui.Field<VictimForm>(m.Gui.Form, "vForm");
             Gui.WaitFor(() => Gui.OnUi(() => Gui.Field<PictureBox>(victim, "pBoxWebcam").Image) != null, "the webcam in the victim form");
             Gui.OnUi(() =>
             {
-                Gui.Field<Button>(victim, "btnPicture").PerformClick();
-                Gui.Field<ComboBox>(victim, "cBoxSex").SelectedIndex = 1;
-                Gui.Field<CheckedListBox>(victim, "chkListFeatures").SetItemChecked(0, true);
-                Gui.Field<Button>(victim, "btnDone").PerformClick();
+                CultureInfo before = Thread.CurrentThread.CurrentCulture;
+                if (culture != null) Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);   // the window thread's, while the form writes
+                try
+                {
+                    Gui.Field<Button>(victim, "btnPicture").PerformClick();
+                    Gui.Field<ComboBox>(victim, "cBoxSex").SelectedIndex = 1;
+                    Gui.Field<CheckedListBox>(victim, "chkListFeatures").SetItemChecked(0, true);
+                    Gui.Field<Button>(victim, "btnDone").PerformClick();
+                }
+                finally { Thread.CurrentThread.CurrentCulture = before; }
             });
         }
 
@@ -78,6 +86,7 @@ namespace RoboCupGUI.Tests
                 });
                 WaitForColour(m, two.Pose.X + 1.5f, two.Pose.Y, Color.FromArgb(0, 255, 0), "Robot2's map back");
 
+
                 DataTable signals = m.Gui.Control<DataTable>("ssTable");
                 Gui.WaitFor(() => Gui.OnUi(() => signals.Rows[0]["R2"] is float && signals.Rows[1]["R2"] is float && signals.Rows[2]["R1"] is float), "every signal");
                 Gui.OnUi(() => Gui.Call(m.Gui.Form, "mapTimer_Tick", null, EventArgs.Empty));
@@ -106,6 +115,13 @@ namespace RoboCupGUI.Tests
                 Assert.StartsWith("Victim1,\"Female\"", Read(m, "Victims.mid"));
                 Assert.Equal(new List<int> { 1 }, Gui.Field<List<RobotsInformation>>(m.Gui.Form, "RobotInfo")[0].Victims);
                 WaitForColour(m, 3f, 1f, Color.FromArgb(255, 0, 0), "the victim on the map");
+
+                // Take Picture once more after Done, before a new camera image: nothing to take
+                Gui.OnUi(() => Gui.Call(Gui.Field<VictimForm>(m.Gui.Form, "vForm"), "btnPicture_Click", null, EventArgs.Empty));
+
+                // under a culture with a decimal comma the victim's point still has a decimal point
+                MarkVictim(m, 3.5f, 1.25f, "de-DE");
+                Assert.Contains("POINT 1.25 3.5", Read(m, "Victims.mif"));
             }
         }
 
@@ -117,6 +133,11 @@ namespace RoboCupGUI.Tests
                 m.WaitForMap();
                 MarkVictim(m, 3f, 1f);
                 ListBox kinds = m.Gui.Control<ListBox>("lBoxGrouping");
+
+                m.Click("btnStartGrouping");
+                Gui.OnUi(() => kinds.SelectedIndex = 1);
+                m.ClickMap(4f, 4f, MouseButtons.Left);
+                m.Click("btnStopGrouping");   // one point is no group
 
                 m.Click("btnStartGrouping");
                 Gui.OnUi(() => kinds.SelectedIndex = 1);

@@ -43,6 +43,15 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<PictureBox>("pBoxWebcam").Image) != null, "a camera image");
                 Gui.WaitFor(() => ReadShared(Path.Combine(m.Gui.Directory, "RoboCup/Robot1Path.txt")).Contains("4.5,-2"), "Robot1's path");
             }
+
+            // a WSS that does not know Robot2: Robot1 is linked all the same, and Disconnect closes the links
+            using (Mission m = new Mission(false, new[] { "Robot1:P2AT" }))
+            {
+                m.Click("btnWssConnect");
+                Gui.WaitFor(() => m.Robot(1).Linked, "Robot1's link");
+                m.Click("btnConnect");
+                Gui.WaitFor(() => m.Robot(1).Linked == false, "Robot1's link to close");
+            }
         }
 
         [Fact]

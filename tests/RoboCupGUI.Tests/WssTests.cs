@@ -86,13 +86,11 @@ namespace RoboCupGUI.Tests
         {
             using (Link link = new Link())
             {
-                link.Send("RTP", "A");
-                Assert.Equal("1 AirRobot", Describe(link.Next<RTYPE_MSG>(link.Main)));
-                link.Send("RTP", "X");
-                Assert.Equal("1 -", Describe(link.Next<RTYPE_MSG>(link.Main)));
-
-                link.Send("RSS", -61.5f, -70.25f, 845);
+                // two types and a signal report, all read before any message is taken
+                link.Send("RTP", "A", "RTP", "X", "RSS", -61.5f, -70.25f, 845);
                 RSS_MSG rss = link.Next<RSS_MSG>(link.Main);
+                Assert.Equal("1 AirRobot", Describe(link.Next<RTYPE_MSG>(link.Main)));
+                Assert.Equal("1 -", Describe(link.Next<RTYPE_MSG>(link.Main)));
                 Assert.Equal(new[] { -61.5f, -70.25f }, rss.Body.SignalStrength);
                 Assert.Equal(845, rss.Body.BatteryLife);
 
@@ -190,6 +188,11 @@ namespace RoboCupGUI.Tests
                     // from robot 1 (I), through the GUI (S), to robot 2 (G)
                     link.Send("REL", "SIG", 1, 3, "MOF");
                     Gui.WaitFor(() => !usarsim.Robots[1].Mapping, "MOF from Robot1 passed on to Robot2");
+
+                    // the sender is a dropped robot, the target is not: the frame still goes to the target
+                    lock (wss.droppedRobotsLock) wss.DroppedRobots.Add(1);
+                    link.Send("REL", "SIG", 2, 3, "MON");
+                    Gui.WaitFor(() => usarsim.Robots[1].Mapping, "MON from the dropped Robot1 passed on to Robot2");
                 }
             }
             finally
