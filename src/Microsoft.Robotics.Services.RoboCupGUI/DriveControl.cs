@@ -106,7 +106,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             strHostName = Dns.GetHostName();
             IPHostEntry iphostentry = Dns.GetHostEntry(strHostName);
             ip = iphostentry.AddressList;
-            ownIP = Convert.ToString(ip[0]);
+            ownIP = Convert.ToString(Array.Find(ip, a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) ?? ip[0]);   // the robots reach the station over IPv4
 
             InitializeComponent();
         }
@@ -151,6 +151,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
                 gTemp.FillRectangle(bReal, xPoint - 1, yPoint - 1, 3, 3);
             }
+            sPath.Close();
 
             Image img = new Bitmap(Pict, Pict.Width, Pict.Height);
             img.RotateFlip(RotateFlipType.Rotate270FlipNone);
@@ -185,6 +186,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
                 gTemp.FillRectangle(bReal, xPoint - 1, yPoint - 1, 3, 3);
             }
+            sPath2.Close();
 
             img = new Bitmap(Pict, Pict.Width, Pict.Height);
             img.RotateFlip(RotateFlipType.Rotate270FlipNone);
@@ -209,6 +211,12 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             while (!sVictims.EndOfStream)
             {
                 Console.Write("#" + currVictimNum);
+                if (!File.Exists(@"RoboCup/Victim" + currVictimNum + ".jpeg"))   // marked without a picture: no image
+                {
+                    sVictims.ReadLine();
+                    currVictimNum++;
+                    continue;
+                }
                 img = new Bitmap(@"RoboCup/Victim" + currVictimNum + ".jpeg");
                 img.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
@@ -223,6 +231,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 yPoint = (int)Math.Round((yPos - YPosInitial) / resolution) + 500;
 
                 gTemp.DrawImage(img, xPoint - 60, yPoint, 60, 80);
+                img.Dispose();
 
                 img = new Bitmap(Pict, Pict.Width, Pict.Height);
                 img.RotateFlip(RotateFlipType.Rotate270FlipNone);
@@ -238,6 +247,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 sVictim.Close();
                 currVictimNum++;
             }
+            sVictims.Close();
             Console.Write("\n");
             Console.WriteLine("Done Generating TIFF image for Victims");
         }
@@ -280,7 +290,8 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 /* Get ready for WSS */
                 if ((wssAirRobotPort = wss.GetRobotPort(AerialRobotName)) == -1)
                     Console.WriteLine("Error Getting AirRobot WSS Port");
-                wss.Connect("AirRobot", USARSimIP, wssAirRobotPort);
+                else
+                    wss.Connect("AirRobot", USARSimIP, wssAirRobotPort);
                 wss.WriteLine("AirRobot", "GET MisPkg ");
 
                 txtLoc.Enabled = false;
@@ -825,7 +836,10 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                 grJoy.DrawArc(Pens.Black, maxX / 2 + tempy, 0, -2 * tempy, maxY, 90, 180);
             }
 
+            grJoy.Dispose(); path.Dispose(); brush.Dispose();
+            Image previous = picJoystick.Image;
             picJoystick.Image = bmJoy;
+            if (previous != null) previous.Dispose();
         }
 
         private void btnConnect_Click(object sender, EventArgs e)
@@ -1113,6 +1127,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
                 Image temp;
                 temp = new Bitmap(bmp, (int)(bmp.Width * ratio), (int)(bmp.Height * ratio));
+                gTemp.Dispose(); bmp.Dispose(); imgTemp.Dispose(); bReal.Dispose();
 
                 if (pBoxMap.Enabled && pBoxMap.Image.Width != temp.Width && pBoxMap.Image.Height != temp.Height)
                 {
@@ -1123,7 +1138,9 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                     tHScroll = pBoxMap.hScrollBar1.Value;
                 }
 
+                Image previous = pBoxMap.Image;
                 pBoxMap.Image = temp;
+                if (previous != null) previous.Dispose();
 
                 if (!pBoxMap.Enabled)
                 {
@@ -1209,6 +1226,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             Image img = new Bitmap(bmpMap, bmpMap.Width, bmpMap.Height);
             img.RotateFlip(RotateFlipType.Rotate270FlipNone);
             img.Save(@"RoboCup/Map" + mapNum + ".tif", System.Drawing.Imaging.ImageFormat.Tiff);
+            img.Dispose();
             sGMap.WriteLine(resolution);
             sGMap.WriteLine("0");
             sGMap.WriteLine("0");
@@ -1237,6 +1255,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         private void btnPicture_Click(object sender, EventArgs e)
         {
+            if (pBoxWebcam.Image == null) return;   // no camera image yet
             pBoxWebcam.Image.Save(@"RoboCup/Victim" + (Victims.Count+1) + ".jpeg", System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
@@ -1298,7 +1317,9 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             }
 
             /* Record the victim type as well */
-            if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Fence/Blockade") == 0)
+            if (GroupingPoints.Count < 2)
+                Console.WriteLine("A group needs two points or more");
+            else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Fence/Blockade") == 0)
                 GroupFence();
             else if (lBoxGrouping.Items[lBoxGrouping.SelectedIndex].ToString().CompareTo("Wall") == 0)
                 GroupWall();

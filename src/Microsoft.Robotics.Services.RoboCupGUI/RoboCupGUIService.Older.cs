@@ -472,12 +472,13 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickReplaceHandler(Microsoft.Robotics.Services.GameController.Proxy.Replace replace)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;   // the drop handler may clear the field before the window thread runs this
+            if (drive != null)
             {
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(replace.Body.Buttons);
-                    _driveControl.UpdateJoystickAxes(replace.Body.Axes);
+                    drive.UpdateJoystickButtons(replace.Body.Buttons);
+                    drive.UpdateJoystickAxes(replace.Body.Axes);
                 });
             }
             yield break;
@@ -485,11 +486,12 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickUpdateAxesHandler(Microsoft.Robotics.Services.GameController.Proxy.UpdateAxes update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
             {
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickAxes(update.Body);
+                    drive.UpdateJoystickAxes(update.Body);
                 });
             }
             yield break;
@@ -497,11 +499,12 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickUpdateButtonsHandler(Microsoft.Robotics.Services.GameController.Proxy.UpdateButtons update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
             {
                 WinFormsServicePort.FormInvoke(delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(update.Body);
+                    drive.UpdateJoystickButtons(update.Body);
                 });
             }
             yield break;

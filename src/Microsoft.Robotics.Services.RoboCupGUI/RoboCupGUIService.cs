@@ -128,7 +128,9 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             );
 
             // Listen to the Clock AirRobotController
-            _clockPort.Subscribe(_clockNotify);
+            Activate(Arbiter.Choice(_clockPort.Subscribe(_clockNotify),
+                delegate(SubscribeResponseType response) { },
+                delegate(W3C.Soap.Fault fault) { LogError(fault); }));
 
             DirectoryInsert();
 
@@ -242,8 +244,8 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             if (!Connected)
             {
                 SendNotification<CONNECT_CMD>(_submgrPort, connectCMD);
-                connectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             }
+            connectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             yield break;
         }
 
@@ -252,8 +254,8 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             if (Connected)
             {
                 SendNotification<DISCONNECT_CMD>(_submgrPort, disconnectCMD);
-                disconnectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             }
+            disconnectCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             yield break;
         }
 
@@ -283,6 +285,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             {
                 _state = waypointCMD.Body.GPS;
             }
+            waypointCMD.ResponsePort.Post(DefaultUpdateResponseType.Instance);
             yield break;
         }
 
@@ -366,12 +369,13 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickReplaceHandler(Robotics.Services.GameController.Proxy.Replace replace)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;   // the drop handler may clear the field before the window thread runs this
+            if (drive != null)
             {
                 MethodInvoker action = delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(replace.Body.Buttons);
-                    _driveControl.UpdateJoystickAxes(replace.Body.Axes);
+                    drive.UpdateJoystickButtons(replace.Body.Buttons);
+                    drive.UpdateJoystickAxes(replace.Body.Axes);
                 };
 
                 WinFormsServicePort.FormInvoke(action);
@@ -381,11 +385,12 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickUpdateAxesHandler(UpdateAxes update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
             {
                 MethodInvoker action = delegate()
                 {
-                    _driveControl.UpdateJoystickAxes(update.Body);
+                    drive.UpdateJoystickAxes(update.Body);
                 };
 
                 WinFormsServicePort.FormInvoke(action);
@@ -395,11 +400,12 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         IEnumerator<ITask> JoystickUpdateButtonsHandler(UpdateButtons update)
         {
-            if (_driveControl != null)
+            DriveControl drive = _driveControl;
+            if (drive != null)
             {
                 MethodInvoker action = delegate()
                 {
-                    _driveControl.UpdateJoystickButtons(update.Body);
+                    drive.UpdateJoystickButtons(update.Body);
                 };
 
                 WinFormsServicePort.FormInvoke(action);

@@ -47,7 +47,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
                     while (true)
                     {
                         NetworkStream stream = listener.AcceptTcpClient().GetStream();
-                        Start(delegate() { Read(stream); });
+                        Start(delegate() { using (stream) Read(stream); });
                     }
                 });
                 return;
@@ -56,7 +56,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             client.Connect(ip, port);
             lock (links) links[link] = client.GetStream();
             if (link != "WSS")
-                Start(delegate() { Read(client.GetStream()); });
+                Start(delegate() { using (Stream stream = client.GetStream()) Read(stream); });
         }
 
         private static void Start(ThreadStart work)
@@ -64,7 +64,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             Thread thread = new Thread(delegate()
             {
                 try { work(); }
-                catch (Exception) { }
+                catch (Exception e) { Console.WriteLine("GUI: a WSS link ended: " + e.Message); }
             });
             thread.IsBackground = true;
             thread.Start();
@@ -144,7 +144,8 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
 
         private static float Number(string line, string key)
         {
-            return Convert.ToSingle(Value(line, key) ?? "0", CultureInfo.InvariantCulture);
+            float number;
+            return float.TryParse(Value(line, key), NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? number : 0;   // a field that is missing or does not read counts 0
         }
 
         /// <summary>Reads a robot's link and posts what it says to the main port.</summary>

@@ -14,10 +14,10 @@ namespace RoboCupGUI.Tests
         public readonly Moast Moast;
         public readonly Gui Gui;
 
-        public Mission2008(bool spawn = true)
+        public Mission2008(bool spawn = true, string[] airRobots = null)
         {
             GameBot = new GameBotServer(World, 3000);
-            Wss = new Wss(World, 5874, -90, new[] { "Robot1:P2AT" }, new[] { "AirRobot" });
+            Wss = new Wss(World, 5874, -90, new[] { "Robot1:P2AT" }, airRobots ?? new[] { "AirRobot" });
             Moast = new Moast(Wss, 8080);
             GameBot.Start();
             Wss.Start();

@@ -1,8 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DssHost;
+using Microsoft.Ccr.Adapters.WinForms;
 using Microsoft.Robotics.Services.GameController.Proxy;
 using Xunit;
 
@@ -65,6 +70,30 @@ namespace RoboCupGUI.Tests
                 stick.GetType().GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stick, new object[] { drag });
             });
             Assert.Equal("1000,1000", Gui.OnUi(() => left.Text));
+
+            // an update that reaches the window thread only after the service has dropped still finds its form
+            TextWriter errors = Console.Error;
+            StringWriter written = new StringWriter();
+            ManualResetEvent held = new ManualResetEvent(false), release = new ManualResetEvent(false);
+            WinFormsServicePort.Invoke(delegate { held.Set(); release.WaitOne(); });
+            Assert.True(held.WaitOne(20000));
+            Console.SetError(TextWriter.Synchronized(written));
+            try
+            {
+                Gui.Answer(Send(pad, new UpdateAxes(new Axes { X = -500 })));
+                Thread.Sleep(500);
+                var service = gui.Node.Services.First(s => s.GetType().GetField("_driveControl", BindingFlags.Instance | BindingFlags.NonPublic) != null);
+                Node.MainPort(service).PostUnknownType(new Microsoft.Dss.ServiceModel.Dssp.DsspDefaultDrop());
+                Gui.WaitFor(() => service.IsDropped, "the drop");
+                release.Set();
+                Gui.WaitFor(() => Gui.OnUi(() => gui.Form.IsDisposed), "the window to close");
+            }
+            finally
+            {
+                release.Set();
+                Console.SetError(errors);
+            }
+            Assert.DoesNotContain("NullReferenceException", written.ToString());
         }
 
         private static Microsoft.Ccr.Core.PortSet<GameControllerState, W3C.Soap.Fault> Send(GameControllerService pad, Get get)

@@ -7,6 +7,7 @@ using DssHost;
 using Microsoft.Dss.ServiceModel.Dssp;
 using UsarSim;
 using Xunit;
+using Microsoft.Robotics.Services.RoboCupGUI;
 using proxy = Microsoft.Robotics.Services.RoboCupGUI.Proxy;
 
 namespace RoboCupGUI.Tests
@@ -42,6 +43,8 @@ namespace RoboCupGUI.Tests
                 Assert.Equal("2: PlayerStart1", Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxStartPosesStation").Items[1].ToString()));
                 foreach (string file in new[] { "Victim_Locations.txt", "AirRobotPath.txt", "WSS.txt", "INIPOSE.txt", "Victim_Information.txt", "Grouping.mif", "Grouping.mid", "GroundRobotPath.txt" })
                     Assert.True(m.Exists(file), file);
+                m.Click("btnPicture");   // no camera image yet: no picture
+                Assert.False(m.Exists("Victim1.jpeg"));
 
                 m.Click("btnConnect");
                 Gui.WaitFor(() => m.Text("btnConnect") == "Connect", "DISCONNECTED_MSG");
@@ -65,6 +68,14 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxMPName").Items.Count) == 1, "the mission package (GET MisPkg)");
                 Assert.Equal("1: CameraPanTilt", Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxMPName").Items[0].ToString()));
                 Assert.False(Gui.OnUi(() => m.Gui.Control<Button>("btnSpawn").Enabled));
+            }
+
+            // a WSS that does not know the AirRobot: the spawn still ends, with no AirRobot link
+            using (Mission2008 m = new Mission2008(spawn: false, airRobots: new string[0]))
+            {
+                Gui.OnUi(() => m.Gui.Control<ComboBox>("cBoxStartPoses").SelectedIndex = 1);
+                m.Click("btnSpawn");
+                Gui.WaitFor(() => !Gui.OnUi(() => m.Gui.Control<Button>("btnSpawn").Enabled), "the spawn without an AirRobot link");
             }
         }
 
@@ -136,6 +147,9 @@ namespace RoboCupGUI.Tests
                 Gui.WaitFor(() => m.AirRobot.Camera == "AirRobot", "CAC of the AirRobot");
 
                 m.Click("btnStartGrouping");
+                m.ClickMap(4f, 4f, MouseButtons.Left, 2);
+                m.Click("btnStopGrouping");   // one point is no group
+                m.Click("btnStartGrouping");
                 Gui.OnUi(() => m.Gui.Control<ListBox>("lBoxGrouping").SelectedIndex = 3);
                 m.ClickMap(1f, 1f, MouseButtons.Left, 2);
                 m.ClickMap(2f, 3f, MouseButtons.Left, 2);
@@ -150,14 +164,17 @@ namespace RoboCupGUI.Tests
         {
             using (Mission2008 m = new Mission2008())
             {
+                m.ClickMap(4f, 1f, MouseButtons.Right);   // a victim without a picture
+                Gui.WaitFor(() => Gui.OnUi(() => m.Gui.Control<PictureBox>("pBoxWebcam").Image) != null, "the webcam");
                 m.Click("btnPicture");
                 m.ClickMap(5f, 1f, MouseButtons.Right);
                 Gui.WaitFor(() => m.Read("GroundRobotPath.txt").Length > 0 && m.Read("AirRobotPath.txt").Length > 0, "both paths");
                 Gui.OnUi(() => m.Gui.Form.Close());
                 var service = m.Gui.Service<Microsoft.Robotics.Services.RoboCupGUI.RoboCupGUIService>();
                 Gui.WaitFor(() => service.IsDropped, "the service to drop");
-                foreach (string file in new[] { "AirRobotPath.tif", "AirRobotPath.tfw", "GroundRobotPath.tif", "GroundRobotPath.tfw", "Victim1.tif", "Victim1.tfw" })
+                foreach (string file in new[] { "AirRobotPath.tif", "AirRobotPath.tfw", "GroundRobotPath.tif", "GroundRobotPath.tfw", "Victim2.tif", "Victim2.tfw" })
                     Assert.True(m.Exists(file), file);
+                Assert.False(m.Exists("Victim1.tif"));
                 Assert.Equal("-0.25", m.Read("GroundRobotPath.tfw").Split('\n')[3].Trim());
             }
         }
@@ -173,8 +190,10 @@ namespace RoboCupGUI.Tests
                 {
                     proxy.RoboCupGUIOperations partner = Gui.Field<proxy.RoboCupGUIOperations>(m.Gui.Service<AirRobotControllerService>(), "_guiPort");
                     proxy.RoboCupGUIState waypoint = new proxy.RoboCupGUIState { TimeStamp = 3f, xPos = 7.5f, yPos = -2.25f };
-                    partner.Post(new proxy.WAYPOINT_CMD(new proxy.WaypointCMDRequest { GPS = waypoint }));
-                    Gui.WaitFor(() => Get(partner).xPos == 7.5f, "the waypoint in the state");
+                    proxy.WAYPOINT_CMD waypointCMD = new proxy.WAYPOINT_CMD(new proxy.WaypointCMDRequest { GPS = waypoint });
+                    partner.Post(waypointCMD);
+                    Assert.IsType<DefaultUpdateResponseType>(Gui.Answer(waypointCMD.ResponsePort));
+                    Assert.Equal(7.5f, Get(partner).xPos);
                     string page = new WebClient().DownloadString("http://127.0.0.1:50080/robocupgui");
                     Assert.Contains("<yPos>-2.25</yPos>", page);
 
@@ -182,8 +201,16 @@ namespace RoboCupGUI.Tests
                     partner.Post(subscribe);
                     Assert.IsType<SubscribeResponseType>(Gui.Answer(subscribe.ResponsePort));
 
+                    // a Connect while connected and a Disconnect while not are answered too
+                    RoboCupGUIOperations main = Gui.Field<RoboCupGUIOperations>(m.Gui.Service<RoboCupGUIService>(), "_mainPort");
+                    CONNECT_CMD connect = new CONNECT_CMD();
+                    main.Post(connect);
+                    Assert.IsType<DefaultUpdateResponseType>(Gui.Answer(connect.ResponsePort));
                     m.Click("btnConnect");
                     Gui.WaitFor(() => m.Text("btnConnect") == "Connect", "the disconnection");
+                    DISCONNECT_CMD disconnect = new DISCONNECT_CMD();
+                    main.Post(disconnect);
+                    Assert.IsType<DefaultUpdateResponseType>(Gui.Answer(disconnect.ResponsePort));
                     partner.Post(new proxy.WAYPOINT_CMD(new proxy.WaypointCMDRequest { GPS = new proxy.RoboCupGUIState { xPos = 1f } }));
                     System.Threading.Thread.Sleep(300);
                     Assert.Equal(7.5f, Get(partner).xPos);

@@ -35,12 +35,14 @@ namespace RoboCupGUI.Tests
                 robot.Stop();
                 MemoryStream jpeg = new MemoryStream();
                 new Bitmap(8, 6).Save(jpeg, ImageFormat.Jpeg);
-                byte[] lines = Encoding.ASCII.GetBytes("STA {Type AirRobot} {Time 12.5} {LightToggle True} {LightIntensity 40} {Battery 997} {View 2}\r\n"
+                byte[] lines = Encoding.ASCII.GetBytes("STA {Type AirRobot} {Battery full}\r\n"
+                    + "STA {Type AirRobot} {Time 12.5} {LightToggle True} {LightIntensity 40} {Battery 997} {View 2}\r\n"
                     + "SEN {Time 13} {Type GPS} {Name GPS} {Latitude 39,8.0341,S} {Longitude 77,12.5,W} {Fix 1} {Satellites 7}\r\n"
                     + "IMG {Size " + jpeg.Length + "}\r\n");
                 link.GetStream().Write(lines, 0, lines.Length);
                 link.GetStream().Write(jpeg.ToArray(), 0, (int)jpeg.Length);
 
+                Assert.Equal(0, Next<STA_MSG>(main).Body.botStatus.Battery);   // a field that does not read counts 0, and the link goes on
                 BotStatus status = Next<STA_MSG>(main).Body.botStatus;
                 Assert.Equal(new object[] { "AirRobot", 12.5f, true, 40f, 997, 2 }, new object[] { status.Type, status.TimeStamp, status.LightOn, status.LightIntensity, status.Battery, status.ViewNum });
                 GPS gps = Next<GPS_MSG>(main).Body.gps;
@@ -51,6 +53,11 @@ namespace RoboCupGUI.Tests
 
                 wss.WriteLine("AirRobot", "IOK");
                 Assert.Equal("IOK", new StreamReader(link.GetStream(), Encoding.ASCII).ReadLine());
+
+                // the robot closes its side: the GUI's reader ends and closes the link
+                link.Client.Shutdown(SocketShutdown.Send);
+                link.ReceiveTimeout = 5000;
+                Assert.Equal(-1, link.GetStream().ReadByte());
             }
 
             World world = new World();
