@@ -256,7 +256,7 @@ namespace MyDataGridView
                     else if (DragDropType == 1) 
                     {
                         DragDropTargetIndex = HitTest(clientPoint.X, clientPoint.Y).RowIndex;
-                        if (DragDropTargetIndex > -1 && DragDropCurrentIndex < RowCount -1)
+                        if (DragDropTargetIndex > -1 && DragDropCurrentIndex < RowCount -1 && drgevent.Data.GetDataPresent(typeof(DataGridViewRow)))
                         {
                             DragDropCurrentIndex = -1;
                             DataGridViewRow row = drgevent.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
@@ -282,6 +282,7 @@ namespace MyDataGridView
                     {
                         drawPen = new Pen(Color.Red, 1);
                         e.Graphics.DrawLine(drawPen, e.CellBounds.Left - 1, e.CellBounds.Top, e.CellBounds.Left - 1, e.CellBounds.Bottom);
+                        drawPen.Dispose();
                     }
                 }
                 else if (DragDropType == 1) 
@@ -290,6 +291,7 @@ namespace MyDataGridView
                     {
                         drawPen = new Pen(Color.Red, 1);
                         e.Graphics.DrawLine(drawPen, e.CellBounds.Left, e.CellBounds.Top - 1, e.CellBounds.Right, e.CellBounds.Top - 1);
+                        drawPen.Dispose();
                     }
                 }
             }

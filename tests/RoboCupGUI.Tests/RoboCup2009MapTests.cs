@@ -86,6 +86,16 @@ namespace RoboCupGUI.Tests
                 });
                 WaitForColour(m, two.Pose.X + 1.5f, two.Pose.Y, Color.FromArgb(0, 255, 0), "Robot2's map back");
 
+                // other data dropped on the map grid after a row drag leaves its rows as they are
+                Gui.OnUi(() =>
+                {
+                    DataGridView grid = m.Gui.Control<DataGridView>("mapGrid");
+                    typeof(MyDataGridView.MyDGV).GetField("DragDropType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(grid, 1);
+                    System.Drawing.Point onRow2 = grid.PointToScreen(new System.Drawing.Point(grid.GetCellDisplayRectangle(1, 1, false).X + 2, grid.GetCellDisplayRectangle(1, 1, false).Y + 2));
+                    DragEventArgs drop = new DragEventArgs(new DataObject("Robot9"), 0, onRow2.X, onRow2.Y, DragDropEffects.Move, DragDropEffects.Move);
+                    typeof(MyDataGridView.MyDGV).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { drop });
+                    Assert.Equal(new object[] { "Robot1", "Robot2" }, new[] { grid.Rows[0].Cells[1].Value, grid.Rows[1].Cells[1].Value });
+                });
 
                 DataTable signals = m.Gui.Control<DataTable>("ssTable");
                 Gui.WaitFor(() => Gui.OnUi(() => signals.Rows[0]["R2"] is float && signals.Rows[1]["R2"] is float && signals.Rows[2]["R1"] is float), "every signal");
