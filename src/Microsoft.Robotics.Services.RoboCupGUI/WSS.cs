@@ -64,7 +64,7 @@ namespace Microsoft.Robotics.Services.RoboCupGUI
             Thread thread = new Thread(delegate()
             {
                 try { work(); }
-                catch (Exception e) { Console.WriteLine("GUI: a WSS link ended: " + e.Message); }
+                catch (Exception e) when (!(e is ThreadAbortException)) { Console.WriteLine("GUI: a WSS link ended: " + e.Message); }
             });
             thread.IsBackground = true;
             thread.Start();
